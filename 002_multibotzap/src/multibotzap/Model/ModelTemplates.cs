@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+
+namespace multibotzap.Model
+{
+    public class ModelTemplates
+    {
+        public string Id { get; set; }
+        public List<ModelFlowMessages> flowTemplates { get; set; }
+    }
+}
