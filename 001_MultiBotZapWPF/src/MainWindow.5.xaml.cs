@@ -8,9 +8,6 @@ using System.Windows.Threading;
 using Microsoft.Win32;
 using System.Net.Http;
 using Newtonsoft.Json;
-using multibotzap.Custom;
-using multibotzap.Data;
-using multibotzap.Menu.Robo;
 using multibotzap.Model;
 using System.Windows.Automation;
 

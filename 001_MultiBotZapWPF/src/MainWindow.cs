@@ -318,7 +318,7 @@ public partial class MainWindow
             if (!Conectado(RoboAtual)) { Aviso.Show(this, "Conecte o WhatsApp deste número primeiro. Vou abrir a tela WhatsApp.", Title); Conectar_Click(sender, e); return; }
             var navegador = Ferramentas(RoboAtual)?.getChromeWhatsApp()?.WebViewBrowser;
             if (navegador == null) { Aviso.Show(this, "O WhatsApp deste número ainda não abriu. Espere uns segundos e tente de novo.", Title); return; }
-            var janela = new JanelaGrupos(navegador, apenasEscolhe: true) { Owner = this };
+            var janela = new JanelaGrupos(navegador, paraEnviar: true) { Owner = this };
             if (janela.ShowDialog() != true) return;
             int add = 0;
             foreach (var g in janela.Escolhidos)

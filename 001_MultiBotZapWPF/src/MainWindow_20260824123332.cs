@@ -16,7 +16,6 @@ using Newtonsoft.Json.Linq;
 using zalnoto;
 using zalnoto.Control;
 using zalnoto.Constants;
-using zalnoto.Entity;
 using MultiBotZap.WPF;
 
 namespace MultiBotZap.WPF
@@ -580,7 +579,6 @@ namespace MultiBotZap.WPF
         }
 
         // Registro guardado em AppData: idade e mensagens de hoje de cada número.
-        private class Saude { public bool Novo; public string Dia; public int Hoje; }
 
         private static string ArquivoSaude => System.IO.Path.Combine(ConstantsConfig.appData, "saude-numeros.txt");
         private Saude SaudeDe(int id)

@@ -1,8 +1,6 @@
 using Microsoft.Web.WebView2.WinForms;
 using multibotzap.Classes;
 using multibotzap.Constants;
-using multibotzap.Forms;
-using MultiBots;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -16,9 +14,7 @@ using System.Windows;
 using System.Windows.Forms;
 using WindowsInput;
 using WindowsInput.Native;
-using zalnoto.Components;
 using zalnoto.Constants;
-using zalnoto.Structure;
 using Point = System.Drawing.Point;
 
 

@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using multibotzap.Classes;
 using multibotzap.Constants;
 using multibotzap.Grafics;
-using multibotzap.ModalForm;
 using multibotzap.Model;
 using multibotzap.Properties;
 using zalnoto.Constants;

@@ -7,9 +7,7 @@ using zalnoto.Control;
 using dynamic = System.Object;
 using Constants = zalnoto.Constants;
 using ModelBot = zalnoto.Model;
-using DataBase = zalnoto.DataBase;
 using Sender = zalnoto.WhatsApp.Sender;
-using Services = zalnoto.Services;
 using multibotzap.Control.messages;
 using Newtonsoft.Json.Linq;
 using WhatsApp = zalnoto.WhatsApp;
@@ -89,15 +87,15 @@ namespace multibotzap.Control
                 int typeSend = Constants_exe.ConstantsConfig.saveSettings.Settings.TypeSendMessage;
                 // The 405 check applies only when TypeSendMessage is 1. The number counts as an id
                 // when the check returns a non-empty list together with contact error code 405.
-                bool isnumberid = typeSend.Equals(1) ? UtilsCreate.Let(await WhatsApp.Filter.CheckNumber(true, number, browser.WebViewBrowser), result => result.list?.Count > 0 && result.error != null && result.error.contact.errorCode.Equals(405)) : false;
-                bool isbot = await WhatsApp.Filter.VerifyIsBot(number, browser.WebViewBrowser);
+                bool isnumberid = typeSend.Equals(1) ? UtilsCreate.Let(await zalnoto.WhatsApp.Filter.CheckNumber(true, number, browser.WebViewBrowser), result => result.list?.Count > 0 && result.error != null && result.error.contact.errorCode.Equals(405)) : false;
+                bool isbot = await zalnoto.WhatsApp.Filter.VerifyIsBot(number, browser.WebViewBrowser);
                 
                 // Groups, ids and bots keep the given number. Any other number is replaced by the
                 // lid from the check. A null or empty lid marks it invalid at the test in the
                 // loop.
-                string numberResult = !isgroup && !isnumberid && !isbot ? (await WhatsApp.Filter.CheckNumber(false, number, browser.WebViewBrowser)).list[0]?.lid : number;
+                string numberResult = !isgroup && !isnumberid && !isbot ? (await zalnoto.WhatsApp.Filter.CheckNumber(false, number, browser.WebViewBrowser)).list[0]?.lid : number;
                 // With no new-user check, or for a group, every item proceeds.
-                bool numberIsNew = (checkVerifyNewUser && !isgroup) ? await WhatsApp.Filter.VerifyNewChat(number, browser.WebViewBrowser) : true;
+                bool numberIsNew = (checkVerifyNewUser && !isgroup) ? await zalnoto.WhatsApp.Filter.VerifyNewChat(number, browser.WebViewBrowser) : true;
 
                 number =  typeSend.Equals(1)? numberResult : number;
 

@@ -8,7 +8,7 @@ namespace multibotzap.Grafics
     /// A read-only text box plus a button that opens a modal time dialog. The text box is the only
     /// place the chosen time is kept.
     /// </summary>
-    public class CustomTimePicker : Control
+    public class CustomTimePicker : System.Windows.Forms.Control
     {
         private TextBox textBox;
         private Button button;

@@ -523,7 +523,7 @@ namespace multibotzap.Grafics
 
                     // PaintContent draws the image with the cell's own style inside the spaced
                     // bounds, while the background stays custom.
-                    if (e.Value is Image || e.Value is Bitmap)
+                    if (e.FormattedValue is Image)
                     {
                         // Se for imagem, deixar o DataGridView renderizar
                         e.PaintContent(cellBounds);

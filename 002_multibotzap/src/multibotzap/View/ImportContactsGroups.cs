@@ -3,7 +3,6 @@ using multibotzap.Classes;
 using multibotzap.Grafics;
 using multibotzap.Model;
 using multibotzap.WhatsApp;
-using multibotzap.WhatsApp.Hooks;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

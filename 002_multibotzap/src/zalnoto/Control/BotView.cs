@@ -613,7 +613,7 @@ namespace zalnoto.Control
                     // Every imported reply is reassigned to this bot, whatever BotId the file
                     // carried.
                     m.BotId = Id;
-                    if (m.Messages == null) m.Messages = new Message();
+                    if (m.Messages == null) m.Messages = new Model.Message();
                     if (m.Messages.PerguntaMessage == null)
                         m.Messages.PerguntaMessage = new ModelPerguntaMessage
                         {

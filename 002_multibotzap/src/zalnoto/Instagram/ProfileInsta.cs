@@ -1,4 +1,3 @@
-using instabotgram.Model;
 using Newtonsoft.Json;
 using System;
 using System.Threading.Tasks;
@@ -6,8 +5,6 @@ using zalnoto.Browser;
 using zalnoto.Constants;
 using zalnoto.Instagram.Model;
 using zalnoto.Model;
-using zalnoto.UserEvent;
-using zalnoto.Utils;
 
 namespace zalnoto.Instagram
 {

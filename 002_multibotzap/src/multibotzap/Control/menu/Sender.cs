@@ -4,7 +4,6 @@ using System.IO;
 using System.Windows.Forms;
 using zalnoto.Grafics;
 using zalnoto.Control;
-using zalnoto.Forms.bots.whatsapp;
 using multibotzap.Constants;
 using System.Linq;
 using Newtonsoft.Json.Linq;

@@ -1,7 +1,6 @@
 using multibotzap.Model;
 using multibotzap.Classes;
 using multibotzap.Constants;
-using multibotzap.DAO;
 using multibotzap.Grafics;
 using multibotzap.WhatsApp;
 using multibotzap.View;

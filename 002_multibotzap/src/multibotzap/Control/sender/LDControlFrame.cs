@@ -4,7 +4,6 @@ using multibotzap.Grafics;
 using multibotzap.Model;
 using multibotzap.View;
 using multibotzap.WhatsApp;
-using WhatsBoinaPro.View;
 using zalnoto.Constants;
 using zalnoto.WhatsApp;
 using System;

@@ -1,5 +1,4 @@
 using multibotzap.Constants;
-using multibotzap.Tools;
 using multibotzap.Model;
 using zalnoto.Constants;
 using Newtonsoft.Json;
@@ -11,7 +10,6 @@ using System.Windows.Forms;
 using System.Web.UI.WebControls;
 using Label = System.Windows.Forms.Label;
 using Panel = System.Windows.Forms.Panel;
-using multibotzap.Util;
 using System.Web.UI;
 using Button = System.Windows.Forms.Button;
 using Control = System.Windows.Forms.Control;

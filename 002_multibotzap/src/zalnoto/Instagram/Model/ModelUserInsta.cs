@@ -6,7 +6,7 @@ namespace zalnoto.Instagram.Model
     public class ModelUserInsta
     {
         [JsonProperty(PropertyName = "user", Required = Required.Default)]
-        public UserUST user { get; set; }
+        public multibotzap.Instagram.Model.User user { get; set; }
         public string status { get; set; }
     }
 

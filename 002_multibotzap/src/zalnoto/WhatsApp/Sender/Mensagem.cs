@@ -7,7 +7,6 @@ using System.IO;
 using System.Threading.Tasks;
 using zalnoto.BrowsersConfigs;
 using zalnoto.Constants;
-using zalnoto.Utils;
 
 namespace zalnoto.WhatsApp.Sender
 {

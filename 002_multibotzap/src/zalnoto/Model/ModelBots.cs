@@ -1,0 +1,7 @@
+namespace zalnoto.Model
+{
+    public class ModelBots
+    {
+        public int Id { get; set; }
+    }
+}

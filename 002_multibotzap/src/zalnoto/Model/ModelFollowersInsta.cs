@@ -1,0 +1,7 @@
+namespace zalnoto.Model
+{
+    public class ModelFollowersInsta
+    {
+        public string status { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace zalnoto.Model
+{
+    public class ModelHashtagInsta
+    {
+        public string status { get; set; }
+    }
+}

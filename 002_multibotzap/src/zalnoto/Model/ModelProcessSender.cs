@@ -1,0 +1,6 @@
+namespace zalnoto.Model
+{
+    public class ModelProcessSender
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace zalnoto.Model
+{
+    public class ModelUsername
+    {
+        public string status { get; set; }
+    }
+}
