@@ -1,0 +1,48 @@
+using System.Collections.Generic;
+using multibotzap.Configs;
+using multibotzap.Model;
+using Xunit;
+using zalnoto.Constants;
+using zalnoto.Model;
+
+namespace MultiBotZap.Tests
+{
+    public class SettingsTests
+    {
+        [Fact]
+        public void SavedSettingsLoadBackWithRulesRobotsContactsAndTemplates()
+        {
+            var settings = ConstantsConfig.saveSettings;
+            settings.listaBots.Add(new ModelBots { Id = 7 });
+            settings.listaMessages.Add(new ModelBotMessages
+            {
+                BotId = 7,
+                TipoResposta = 1,
+                Messages = new Message { PerguntaMessage = new ModelPerguntaMessage { message = "preço", TypePergunta = 1 } },
+                TypeSends = new ModelSends { Contacts = true },
+                HoursResponse = new ModelHoursResponse(),
+                FlowMessages = new List<ModelFlowMessages> { new ModelFlowMessages { Name = "Messageitem", ValueObject = "{\"Resposta\":\"Olá [[Nome]]\"}" } }
+            });
+            settings.Settings.Welcome = new TypeMessage { MessageDelay = 3, MediaDelay = 5 };
+            settings.Settings.KeyChatGpt = "sk-test";
+            settings.Save();
+            ConstantsConfig.saveSettingsContacts.listaContacts.Add(new ModelBotContacts { BotId = 7, botContacts = new List<BotContacts> { new BotContacts { Name = "Ana", Number = "5511987654321", Type = "Contato", Response = "Desativado" } } });
+            ConstantsConfig.saveSettingsContacts.Save();
+            ConstantsConfig.saveSettingsTemplates.listTemplates ??= new List<ModelTemplates>(); // as TPControlFrame starts it
+            ConstantsConfig.saveSettingsTemplates.listTemplates.Add(new ModelTemplates { Id = "Boas", flowTemplates = new List<ModelFlowMessages> { new ModelFlowMessages { Name = "Messageitem", ValueObject = "{}" } } });
+            ConstantsConfig.saveSettingsTemplates.Save();
+
+            var loaded = AppSettings<CtrSaveSettings>.Load();
+            Assert.Contains(loaded.listaBots, b => b.Id == 7);
+            var rule = Assert.Single(loaded.listaMessages, m => m.BotId == 7);
+            Assert.Equal("preço", rule.Messages.PerguntaMessage.message);
+            Assert.True(rule.TypeSends.Contacts);
+            Assert.Equal("Messageitem", rule.FlowMessages[0].Name);
+            Assert.Equal(5, loaded.Settings.Welcome.MediaDelay);
+            Assert.Equal("sk-test", loaded.Settings.KeyChatGpt);
+            var contact = Assert.Single(AppSettingsContacts<CtrSaveSettingsContacts>.Load().listaContacts, c => c.BotId == 7).botContacts[0];
+            Assert.Equal("Desativado", contact.Response);
+            Assert.Contains(AppSettingsTemplates<CtrSaveSettingsTemplates>.Load().listTemplates, t => t.Id == "Boas" && t.flowTemplates.Count == 1);
+        }
+    }
+}
