@@ -98,9 +98,9 @@ namespace multibotzap.View
                         if (chCountry.Checked){
                             // The code box text is prepended as typed: 55 + 11987654321 gives
                             // 5511987654321.
-                            item.SubItems.Add(codeCountry.Text + CleanNumber(data));
+                            item.SubItems.Add(codeCountry.Text + CleanNumber(itemString[1]));
                         }else
-                        item.SubItems.Add(CleanNumber(data));
+                        item.SubItems.Add(CleanNumber(itemString[1]));
 
                         // Duplicates are matched on the cleaned number without the country code
                         // and stay in the table. Three lines with 11987654321 give a count of 2.

@@ -31,6 +31,7 @@ namespace multibotzap.View
         {
             try
             {
+                Directory.CreateDirectory(ConstantsConfig.appData);
                 if (File.Exists(userDownloadFolder))
                 {
                     File.Delete(userDownloadFolder);

@@ -502,11 +502,12 @@ namespace zalnoto.Control
 
         public void removeMessage(MessagesLayout messagesLayout)
         {
+            // loadConfigs adds the layouts in the order of this bot's stored rules; new ones come after them.
+            int indice = panelListMessages.Controls.OfType<MessagesLayout>().ToList().IndexOf(messagesLayout);
             panelListMessages.Controls.Remove(messagesLayout);
 
-
-
-            ConstantsConfig.saveSettings.listaMessages.RemoveAll(item => item.BotId == this.id);
+            List<ModelBotMessages> regras = ConstantsConfig.saveSettings.listaMessages.FindAll(item => item.BotId == this.id);
+            if (indice >= 0 && indice < regras.Count) ConstantsConfig.saveSettings.listaMessages.Remove(regras[indice]);
             ConstantsConfig.saveSettings.Save();
         }
 

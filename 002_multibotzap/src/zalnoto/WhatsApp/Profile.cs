@@ -18,7 +18,8 @@ namespace zalnoto.WhatsApp
         /// </summary>
         public static async Task<string> getImageProfile(WebView2 browser)
         {
-            return Utils.CleanResponseJson(await InjectJavaScript.injectScript("await window.MBZ.foto(null)", browser));
+            var resposta = await InjectJavaScript.injectScript("await window.MBZ.foto(null)", browser);
+            return resposta == null ? null : Utils.CleanResponseJson((string)resposta);
         }
 
         /// <summary>

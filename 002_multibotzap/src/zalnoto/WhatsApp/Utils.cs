@@ -60,12 +60,14 @@ namespace zalnoto.WhatsApp
 
         /// <summary>
         /// Um texto JSON de string ("\"[...]\"", como vem de um valor codificado duas vezes) vira o texto de dentro;
-        /// qualquer outro texto volta como veio.
+        /// qualquer outro texto volta como veio. Sem resposta (null: nenhum WebHook respondeu ainda) dá "null",
+        /// o JSON que não preenche variável nenhuma.
         /// </summary>
         public static string CleanResponseJson(string json)
         {
-            var t = json?.Trim();
-            if (t != null && t.Length >= 2 && t[0] == '"' && t[t.Length - 1] == '"')
+            if (json == null) return "null";
+            var t = json.Trim();
+            if (t.Length >= 2 && t[0] == '"' && t[t.Length - 1] == '"')
             {
                 try { return JsonConvert.DeserializeObject<string>(t); } catch { }
             }

@@ -445,7 +445,7 @@ namespace multibotzap.Control.sender
                                 {
                                     foreach (DataGridViewRow row in dataGridContacts.SelectedRows)
                                     {
-                                        sender.modelSenderContacts.RemoveAt(row.Index);
+                                        sender.modelSenderContacts.RemoveAll(c => c.number == row.Cells["numberName"].Value.ToString());
                                     }
                                 }
                             }

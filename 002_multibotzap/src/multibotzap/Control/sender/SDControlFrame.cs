@@ -62,6 +62,9 @@ namespace multibotzap.Control.sender
             InitializeComponent();
             // Overrides the progress color set in the designer.
             sendProgress.ProgressColor = Color.FromArgb(22, 20, 45);
+            // The run state is read from this label, so it is translated here too, for a frame
+            // whose Load never runs (the WPF shell never shows it).
+            btnSendMessage.Text = ConstantsTranslate.Translate(variable_send);
         }
 
         private int _id;
@@ -1202,9 +1205,8 @@ namespace multibotzap.Control.sender
         }
 
         /// <summary>
-        /// Only Apiwbitem, Messageitem, Chatgptitem and Mediaitem entries are rebuilt; any other
-        /// Name, Delayitem included, is dropped. ValueObject holds JSON for the model that matches
-        /// each Name.
+        /// Only Apiwbitem, Messageitem, Chatgptitem, Mediaitem and Delayitem entries are rebuilt;
+        /// any other Name is dropped. ValueObject holds JSON for the model that matches each Name.
         /// </summary>
         public List<UserControl> loadFlowConfig(List<ModelFlowMessages> FlowMessages)
         {
@@ -1261,6 +1263,9 @@ namespace multibotzap.Control.sender
                             Recording = dataMedia.Recording
                         };
                         userControls.Add(mediaitem);
+                        break;
+                    case "Delayitem":
+                        userControls.Add(new Delayitem(this) { HoursValues = JsonConvert.DeserializeObject<ModelHours>(item.ValueObject) });
                         break;
                 }
             });

@@ -156,6 +156,9 @@ namespace multibotzap.Control.sender
                         crtMediaitem.Simulator = new ModelSimulator() { Recording = resposta3.Recording };
                         userControls.Add(crtMediaitem);
                         break;
+                    case "Delayitem":
+                        userControls.Add(new Delayitem(templateControl) { HoursValues = JsonConvert.DeserializeObject<ModelHours>(item.ValueObject) });
+                        break;
                 }
             });
             return userControls;
@@ -224,6 +227,9 @@ namespace multibotzap.Control.sender
                             }),
                             Name = crtMediaitem.Name
                         };
+                        break;
+                    case "Delayitem":
+                        modelFlowMessage = new ModelFlowMessages() { ValueObject = JsonConvert.SerializeObject(((Delayitem)crt).HoursValues), Name = crt.Name };
                         break;
                 }
                
