@@ -55,7 +55,7 @@ namespace MultiBotZap.Tests
             // A real page answers a promise at once with the wrapper's marker; the value comes on a later read.
             var browser = Navegador();
             int leituras = 0;
-            WebView2.Page = (b, script) => script.Contains("sendPtt") || ++leituras < 3 ? "\"__mbz_pendente__\"" : "{\"success\":true}";
+            WebView2.Page = (b, script) => b != browser || script.Contains("sendPtt") || ++leituras < 3 ? "\"__mbz_pendente__\"" : "{\"success\":true}";
             try
             {
                 var valor = Task.Run(async () => (string)await InjectJavaScript.injectScript("await window.WAPI.sendPtt(\"data:audio/ogg;base64,AA\", '5511987654321@c.us')", browser)).Result;

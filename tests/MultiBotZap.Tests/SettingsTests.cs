@@ -29,7 +29,7 @@ namespace MultiBotZap.Tests
             ConstantsConfig.saveSettingsContacts.listaContacts.Add(new ModelBotContacts { BotId = 7, botContacts = new List<BotContacts> { new BotContacts { Name = "Ana", Number = "5511987654321", Type = "Contato", Response = "Desativado" } } });
             ConstantsConfig.saveSettingsContacts.Save();
             ConstantsConfig.saveSettingsTemplates.listTemplates ??= new List<ModelTemplates>(); // as TPControlFrame starts it
-            ConstantsConfig.saveSettingsTemplates.listTemplates.Add(new ModelTemplates { Id = "Boas", flowTemplates = new List<ModelFlowMessages> { new ModelFlowMessages { Name = "Messageitem", ValueObject = "{}" } } });
+            ConstantsConfig.saveSettingsTemplates.listTemplates.Add(new ModelTemplates { Id = "Boas", flowTemplates = new List<ModelFlowMessages> { new ModelFlowMessages { Name = "Messageitem", ValueObject = "{\"Resposta\":\"Oi\"}" } } });
             ConstantsConfig.saveSettingsTemplates.Save();
 
             var loaded = AppSettings<CtrSaveSettings>.Load();
