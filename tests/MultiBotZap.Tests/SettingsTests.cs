@@ -23,6 +23,7 @@ namespace MultiBotZap.Tests
                 HoursResponse = new ModelHoursResponse(),
                 FlowMessages = new List<ModelFlowMessages> { new ModelFlowMessages { Name = "Messageitem", ValueObject = "{\"Resposta\":\"Olá [[Nome]]\"}" } }
             });
+            var (welcome, chave) = (settings.Settings.Welcome, settings.Settings.KeyChatGpt);
             settings.Settings.Welcome = new TypeMessage { MessageDelay = 3, MediaDelay = 5 };
             settings.Settings.KeyChatGpt = "sk-test";
             settings.Save();
@@ -43,6 +44,16 @@ namespace MultiBotZap.Tests
             var contact = Assert.Single(AppSettingsContacts<CtrSaveSettingsContacts>.Load().listaContacts, c => c.BotId == 7).botContacts[0];
             Assert.Equal("Desativado", contact.Response);
             Assert.Contains(AppSettingsTemplates<CtrSaveSettingsTemplates>.Load().listTemplates, t => t.Id == "Boas" && t.flowTemplates.Count == 1);
+
+            // Leaves the program's state as it found it for the tests that follow.
+            settings.listaBots.RemoveAll(b => b.Id == 7);
+            settings.listaMessages.RemoveAll(m => m.BotId == 7);
+            (settings.Settings.Welcome, settings.Settings.KeyChatGpt) = (welcome, chave);
+            settings.Save();
+            ConstantsConfig.saveSettingsContacts.listaContacts.RemoveAll(c => c.BotId == 7);
+            ConstantsConfig.saveSettingsContacts.Save();
+            ConstantsConfig.saveSettingsTemplates.listTemplates.RemoveAll(t => t.Id == "Boas");
+            ConstantsConfig.saveSettingsTemplates.Save();
         }
     }
 }
