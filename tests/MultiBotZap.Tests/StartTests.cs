@@ -140,10 +140,6 @@ namespace MultiBotZap.Tests
                 (string texto, string tipo, int thread)? registrado = null;
                 Action<string, string> ouvir = (texto, tipo) => registrado = (texto, tipo, Thread.CurrentThread.ManagedThreadId);
                 Logs.Registrado += ouvir;
-                // The Logs screen opened once, as a user does: under Mono a frame never shown has no
-                // handle, and its InvokeRequired is then false on any thread.
-                ConstantsFrames.AbrirMain();
-                Achar<Button>(ConstantsFrames.main, "logbtnmenu").PerformClick();
                 try
                 {
                     await Task.Run(() => ConstantsFrames.logsFrame.addLogs("robô 9 parado", Logs.LogType.Warning));
@@ -153,7 +149,6 @@ namespace MultiBotZap.Tests
                 }
                 finally
                 {
-                    ConstantsFrames.main.Hide();
                     Logs.Registrado -= ouvir;
                 }
             });

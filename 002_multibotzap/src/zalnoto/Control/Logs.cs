@@ -24,6 +24,9 @@ namespace zalnoto.Control
         public Logs()
         {
             InitializeComponent();
+            // Created now, on the screen's thread, so lines from workers are handed to it even
+            // before the screen is first shown.
+            CreateHandle();
             loadTranslate();
         }
 
