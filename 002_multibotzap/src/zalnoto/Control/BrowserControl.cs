@@ -189,7 +189,9 @@ namespace zalnoto.Control
                     if (wpconnection && stateconnection && !backgroundBrowser.IsBusy)
                     {
                         // RunWorkerAsync throws if the worker is busy, hence the IsBusy check
-                        // above.
+                        // above. The timer is stopped here, on its own thread, so ticks stop
+                        // trying to start the worker again.
+                        timerVerifyConn.Enabled = false;
                         backgroundBrowser.RunWorkerAsync();
                     }
                 }
@@ -215,16 +217,10 @@ namespace zalnoto.Control
         // Garante que só uma instância baixa o script enquanto as demais esperam
         private static readonly System.Threading.SemaphoreSlim baixandoScript = new System.Threading.SemaphoreSlim(1, 1);
 
-        /// <summary>
-        /// The timer is disabled first so ticks stop trying to start the worker again.
-        /// </summary>
         private async void backgroundBrowser_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             try
             {
-                //stop timer verify connection
-                timerVerifyConn.Enabled = false;
-
                 //sleep
                 await Task.Delay(3000);
 
