@@ -4,8 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
-using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -20,6 +18,7 @@ using multibotzap.Model;
 using multibotzap.View;
 using Newtonsoft.Json;
 using Xunit;
+using static MultiBotZap.Tests.Tela;
 using zalnoto.Constants;
 using zalnoto.Control;
 using zalnoto.Model;
@@ -99,14 +98,14 @@ namespace MultiBotZap.Tests
                 {
                     foreach (var (tipo, resposta) in new[] { (0, "Custa 10"), (1, "Não entendi"), (2, "Bem-vindo") })
                     {
-                        Clicar(ed, "addNewMessageBot_Click");
+                        Clique(ed, "addNewMessageBot_Click");
                         var ml = Layouts(ed).Last();
                         Campo<ComboBox>(ml, "cbResposta").SelectedIndex = tipo;
                         if (tipo == 0) Campo<System.Windows.Forms.Control>(ml, "perguntaTextEditor").Text = "preço, pix";
-                        Clicar(ml, "btnaddmessage_Click");
+                        Clique(ml, "btnaddmessage_Click");
                         ml.FlowMessages.OfType<Messageitem>().Single().Resposta = resposta;
                     }
-                    Clicar(ed, "saveBotMensagens_Click");
+                    Clique(ed, "saveBotMensagens_Click");
                 });
                 bot.EditarRespostas();
                 return Task.CompletedTask;
@@ -131,7 +130,7 @@ namespace MultiBotZap.Tests
                     Assert.Equal(new[] { 0, 1, 2 }, ls.Select(l => l.Pergunta.TypePergunta));
                     Assert.Equal("preço, pix", ls[0].Pergunta.message);
                     Assert.Equal("Custa 10", ls[0].FlowMessages.OfType<Messageitem>().Single().Resposta);
-                    Clicar(ls[1], "removeMessages_Click");
+                    Clique(ls[1], "removeMessages_Click");
                     ed.Close();
                 });
                 bot.EditarRespostas();
@@ -285,10 +284,10 @@ namespace MultiBotZap.Tests
                     {
                         Campo<RadioButton>(importa, "rbImportBotContacts").Checked = true;
                         Campo<RadioButton>(importa, "rbResponseOff").Checked = true;
-                        Clicar(importa, "btnImportSelection_Click");
+                        Clique(importa, "btnImportSelection_Click");
                     });
-                    Clicar(opcoes, "btnImportSelection_Click");
-                    Clicar(opcoes, "saveBotMensagens_Click");
+                    Clique(opcoes, "btnImportSelection_Click");
+                    Clique(opcoes, "saveBotMensagens_Click");
                 });
                 bot.OpcoesContatos();
                 SemErro();
@@ -418,11 +417,6 @@ namespace MultiBotZap.Tests
 
         static List<MessagesLayout> Layouts(BotEditor ed) => Campo<FlowLayoutPanel>(ed, "panelListMessages").Controls.OfType<MessagesLayout>().ToList();
 
-        static T Campo<T>(object dono, string nome) => (T)dono.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(dono);
-
-        static void Clicar(object dono, string manipulador) =>
-            dono.GetType().GetMethod(manipulador, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dono, new object[] { dono, EventArgs.Empty });
-
         /// <summary>Drives the next dialog of type T from inside its modal loop; a failure closes it and fails the test.</summary>
         void Modal<T>(Action<T> dirigir) where T : Form
         {
@@ -441,13 +435,6 @@ namespace MultiBotZap.Tests
         void SemErro()
         {
             if (erroModal != null) throw new Exception("no diálogo: " + erroModal.Message, erroModal);
-        }
-
-        static int PortaLivre()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            try { return ((IPEndPoint)l.LocalEndpoint).Port; } finally { l.Stop(); }
         }
     }
 }

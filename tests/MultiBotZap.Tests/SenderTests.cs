@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Forms;
@@ -14,6 +13,7 @@ using multibotzap.Control.sender;
 using multibotzap.Model;
 using multibotzap.View;
 using Xunit;
+using static MultiBotZap.Tests.Tela;
 using zalnoto.Constants;
 
 namespace MultiBotZap.Tests
@@ -66,12 +66,6 @@ namespace MultiBotZap.Tests
             });
             return sc;
         }
-
-        private static T Campo<T>(object o, string nome) =>
-            (T)o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
-
-        private static void Clique(object o, string handler) =>
-            o.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, new object[] { o, EventArgs.Empty });
 
         /// <summary>Acts on the next dialog of type T once it is open and ready (the user at the dialog).</summary>
         private static void AoAbrir<T>(Action<T> acao, Func<T, bool> pronto = null) where T : Form

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.Web.WebView2.WinForms;
@@ -10,6 +9,7 @@ using multibotzap.Classes;
 using multibotzap.UtilsBot;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static MultiBotZap.Tests.Tela;
 using zalnoto.BrowsersConfigs;
 using zalnoto.WhatsApp;
 
@@ -94,10 +94,7 @@ namespace MultiBotZap.Tests
         [InlineData("GET", "")]
         public void WebhookSendsMethodAndBodyToThePeerAndItsAnswerFillsTheVariables(string metodo, string corpoEsperado)
         {
-            var porta = new TcpListener(IPAddress.Loopback, 0);
-            porta.Start();
-            string endereco = "http://127.0.0.1:" + ((IPEndPoint)porta.LocalEndpoint).Port + "/hook/";
-            porta.Stop();
+            string endereco = "http://127.0.0.1:" + PortaLivre() + "/hook/";
             string recebido = null, corpo = null;
             using (var peer = new HttpListener())
             {

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
@@ -12,6 +11,7 @@ using multibotzap.Configs;
 using multibotzap.Control.menu.cards;
 using multibotzap.View;
 using Xunit;
+using static MultiBotZap.Tests.Tela;
 using zalnoto.Constants;
 using zalnoto.Model;
 using Settings = zalnoto.Control.menu.Settings;
@@ -138,8 +138,6 @@ namespace MultiBotZap.Tests
 
         private static TrackBar[] Delays(MessageCard m) => new[] { m.TimeDelayMediaCustom, m.TimeDelayMessageCustom, m.TimeDelayMediaPadrao, m.TimeDelayMessagePadrao, m.TimeDelayMediaWelcome, m.TimeDelayMessageWelcome };
 
-        private static T Achar<T>(System.Windows.Forms.Control raiz, string nome) where T : System.Windows.Forms.Control => (T)raiz.Controls.Find(nome, true).First();
-
         /// <summary>Raises the control's event as a user would (OnClick, OnScroll), reaching the handlers the screen wired.</summary>
         private static void Disparar(System.Windows.Forms.Control controle, string metodo) =>
             controle.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(EventArgs) }, null).Invoke(controle, new object[] { EventArgs.Empty });
@@ -147,12 +145,9 @@ namespace MultiBotZap.Tests
         /// <summary>An HTTP peer on 127.0.0.1 (free port) answering each path; ConstantsConfig.website points at it.</summary>
         private static HttpListener Servir(Func<string, byte[]> resposta)
         {
-            var livre = new TcpListener(IPAddress.Loopback, 0);
-            livre.Start();
-            var porta = ((IPEndPoint)livre.LocalEndpoint).Port;
-            livre.Stop();
+            var endereco = "http://127.0.0.1:" + PortaLivre();
             var http = new HttpListener();
-            http.Prefixes.Add("http://127.0.0.1:" + porta + "/");
+            http.Prefixes.Add(endereco + "/");
             http.Start();
             Task.Run(() =>
             {
@@ -169,7 +164,7 @@ namespace MultiBotZap.Tests
                     catch { }
                 }
             });
-            ConstantsConfig.website = "http://127.0.0.1:" + porta;
+            ConstantsConfig.website = endereco;
             return http;
         }
     }

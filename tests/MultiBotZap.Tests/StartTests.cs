@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using multibotzap.Configs;
 using multibotzap.Constants;
 using Xunit;
+using static MultiBotZap.Tests.Tela;
 using zalnoto.Constants;
 using zalnoto.Control;
 
@@ -13,9 +14,6 @@ namespace MultiBotZap.Tests
 {
     public class StartTests
     {
-        private static T Achar<T>(System.Windows.Forms.Control tela, string nome) where T : System.Windows.Forms.Control
-            => (T)tela.Controls.Find(nome, true)[0];
-
         [Fact]
         public void StartRefusedByTheLicenceShowsItsMessageAndTheActivationCard()
         {
