@@ -1,5 +1,8 @@
-// Stand-in for the InputSimulator package (namespace WindowsInput), not served here. There is no
-// Windows keyboard device on this machine, so a keystroke does nothing.
+// Stand-in for the InputSimulator package (namespace WindowsInput), which no registry here serves. On Windows a
+// keystroke goes through the system's keyboard input call (user32 keybd_event); elsewhere there is no Windows
+// keyboard device, so it does nothing.
+using System;
+using System.Runtime.InteropServices;
 using WindowsInput.Native;
 
 namespace WindowsInput
@@ -15,7 +18,20 @@ namespace WindowsInput
 
         private class KeyboardSimulator : IKeyboardSimulator
         {
-            public IKeyboardSimulator ModifiedKeyStroke(VirtualKeyCode modifierKeyCode, VirtualKeyCode keyCode) => this;
+            private const uint KEYEVENTF_KEYUP = 0x0002;
+
+            [DllImport("user32.dll")]
+            private static extern void keybd_event(byte bVk, byte bScan, uint dwFlags, UIntPtr dwExtraInfo);
+
+            public IKeyboardSimulator ModifiedKeyStroke(VirtualKeyCode modifierKeyCode, VirtualKeyCode keyCode)
+            {
+                if (Environment.OSVersion.Platform != PlatformID.Win32NT) return this;
+                keybd_event((byte)modifierKeyCode, 0, 0, UIntPtr.Zero);
+                keybd_event((byte)keyCode, 0, 0, UIntPtr.Zero);
+                keybd_event((byte)keyCode, 0, KEYEVENTF_KEYUP, UIntPtr.Zero);
+                keybd_event((byte)modifierKeyCode, 0, KEYEVENTF_KEYUP, UIntPtr.Zero);
+                return this;
+            }
         }
     }
 }
