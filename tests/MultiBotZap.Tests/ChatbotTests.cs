@@ -141,6 +141,59 @@ namespace MultiBotZap.Tests
         }
 
         [Fact]
+        public void AnEditorSaveWithARuleFailingItsCheckSavesNothing()
+        {
+            var (bot, _) = NovoRobo();
+            Regras(bot.Id, Regra(bot.Id, 0, "etiqueta", true, ("Tagsitem", new { Name = "", Type = 0 })), Regra(bot.Id, 0, "oi", true, Texto("Oi")));
+            BotEditor ed = null;
+            Ui.Run(async () =>
+            {
+                Modal<BotEditor>(e => Clique(ed = e, "saveBotMensagens_Click"));
+                SynchronizationContext.Current.Post(_ => bot.EditarRespostas(), null);
+                await Ui.Until(() => ed != null && Programa.Caixas.LastOrDefault() == "O nome da etiqueta não foi definido!" && !Campo<System.Windows.Forms.Timer>(ed, "timerFormatFlow").Enabled);
+                ed.Close();
+            });
+            SemErro();
+            Assert.Empty(Salvas(bot.Id));
+        }
+
+        [Fact]
+        public void DelayStepsSurviveAnEditorOpenAndSave()
+        {
+            var (bot, _) = NovoRobo();
+            Regras(bot.Id, Regra(bot.Id, 0, "espera", true, Texto("Um"), ("Delayitem", new { Seconds = 5 }), Texto("Dois")));
+            Ui.Run(() =>
+            {
+                Modal<BotEditor>(ed => Clique(ed, "saveBotMensagens_Click"));
+                bot.EditarRespostas();
+                return Task.CompletedTask;
+            }, 60);
+            SemErro();
+            var passos = Assert.Single(Salvas(bot.Id)).FlowMessages;
+            Assert.Equal(new[] { "Messageitem", "Delayitem", "Messageitem" }, passos.Select(f => f.Name));
+            Assert.Equal(5, JsonConvert.DeserializeObject<ModelHours>(passos[1].ValueObject).Seconds);
+        }
+
+        [Fact]
+        public void RemovingTheLastRobotTakesItsRulesAndContactsSoTheNextAnswersNothing()
+        {
+            var (velho, _) = NovoRobo();
+            Regras(velho.Id, Regra(velho.Id, 0, "oi", true, Texto("Oi")));
+            ConstantsConfig.saveSettingsContacts.listaContacts.Add(new ModelBotContacts { BotId = velho.Id, botContacts = new List<BotContacts>() });
+            ConstantsConfig.saveSettingsContacts.Save();
+            Ui.Run(() => velho.Remover());
+            var (bot, b) = NovoRobo();
+            Assert.Equal(velho.Id, bot.Id);
+            Assert.Empty(Salvas(bot.Id));
+            Assert.DoesNotContain(AppSettingsContacts<CtrSaveSettingsContacts>.Load().listaContacts, c => c.BotId == bot.Id);
+            Ui.Run(async () =>
+            {
+                Ponte(b).sendMessageBot(bot.Id, "Ana", Ana, "oi", 2, false);
+                await Ui.Until(() => Logou("'" + Ana + "', mas nenhuma resposta combina"));
+            });
+        }
+
+        [Fact]
         public void IncomingMessageIsAnsweredByKeywordWelcomeGroupJoinAndDefaultRules()
         {
             const string Bia = "5511911110000", Grupo = "120363041234567890";
@@ -302,7 +355,7 @@ namespace MultiBotZap.Tests
         }
 
         [Fact]
-        public void ChatGptStepWithoutAKeyAnswersWithTheCodesOwnMessage()
+        public void ChatGptStepWithoutAKeyAnswersWithTheCodesOwnMessageAndLogsNoEmptyText()
         {
             var (bot, b) = NovoRobo();
             Regras(bot.Id, Regra(bot.Id, 0, "ajuda", true,
@@ -313,6 +366,7 @@ namespace MultiBotZap.Tests
                 Ponte(b).sendMessageBot(bot.Id, "Ana", Ana, "preciso de ajuda", 2, false);
                 await Ui.Until(() => Enviou(b, Ana, "Desculpe, mas o robo não esta configurado com chave!"));
             });
+            Assert.False(Logou("porque está vazia"));
         }
 
         /// <summary>Rule selection: keyword score, word start, exact text, previous-message condition, hours window.</summary>

@@ -272,6 +272,11 @@ namespace zalnoto.Control
                         userControls.Add(buttonitem);
                         break;
 
+                    case nameof(Delayitem):
+
+                        userControls.Add(new Delayitem(messagesLayout) { HoursValues = JsonConvert.DeserializeObject<ModelHours>(item.ValueObject) });
+                        break;
+
                     case nameof(Tagsitem):
 
                         Tagsitem tagsitem = new Tagsitem(messagesLayout);
@@ -316,6 +321,10 @@ namespace zalnoto.Control
                 // control whose Name differs adds nothing to the output.
                 switch (item.Name)
                 {
+                    case nameof(Delayitem):
+                        messagesindex.Add(new ModelFlowMessages { ValueObject = JsonConvert.SerializeObject(((Delayitem)item).HoursValues), Name = item.Name });
+                        break;
+
                     case nameof(Tagsitem):
                         var tagsitem = message.FlowMessages.OfType<Tagsitem>().ToList();
                         messagesindex.Add(new ModelFlowMessages
@@ -598,7 +607,8 @@ namespace zalnoto.Control
 
         /// <summary>
         /// Checks one layout per call. The checks run in a fixed order and only the first one that
-        /// fails shows a warning. If all pass, the bot's messages are saved and the editor closes.
+        /// fails shows a warning, which stops the walk with nothing saved. When the last layout
+        /// passes, the bot's messages are saved and the editor closes.
         /// </summary>
         public async void verifyMessagesFlow(MessagesLayout typemessage)
         {
@@ -616,7 +626,7 @@ namespace zalnoto.Control
                 var chatgptmit = typemessage.flowMessages.Controls.OfType<Chatgptitem>().ToList();
                 var storagemit = typemessage.flowMessages.Controls.OfType<Storageitem>().ToList();
                 var tagsmit = typemessage.flowMessages.Controls.OfType<Tagsitem>().ToList();
-                if (buttons.Count > 0 || messageitens.Count > 0 || mediaitens.Count > 0 || apiwbmit.Count > 0 || contactmit.Count > 0 || pinnedmit.Count > 0 || storagemit.Count > 0 || chatgptmit.Count > 0 || tagsmit.Count > 0)
+                if (buttons.Count > 0 || messageitens.Count > 0 || mediaitens.Count > 0 || apiwbmit.Count > 0 || contactmit.Count > 0 || pinnedmit.Count > 0 || storagemit.Count > 0 || chatgptmit.Count > 0 || tagsmit.Count > 0 || typemessage.flowMessages.Controls.OfType<Delayitem>().Any())
                 {
 
                     // Only buttons with checkedvalue set are checked. Indice 2 needs Button1. Any
@@ -665,6 +675,11 @@ namespace zalnoto.Control
                     {
                         ConstantsCtr.CustomMessageBox("Aviso", "Campo (Resposta) esta vazio!", System.Windows.MessageBoxImage.Exclamation);
                     }
+                    else if (typemessage != loadListMessages.Last())
+                    {
+                        // Only a layout that passed lets the next tick check the next one.
+                        timerFormatFlow.Start();
+                    }
                     else
                     {
                         // This bot's entry is replaced, so messagesLayouts holds at most one entry
@@ -702,9 +717,6 @@ namespace zalnoto.Control
                 // A layout whose flow panel holds no controls cannot be saved.
                 ConstantsCtr.CustomMessageBox("Aviso", "Uma das (Perguntas) está sem (Resposta)!", System.Windows.MessageBoxImage.Question);
             }
-            // Restarting lets the next tick move on to the next layout. Once indiceflow passes the
-            // last one, the tick calls resetMessages.
-            timerFormatFlow.Start();
         }
 
         /// <summary>

@@ -269,7 +269,9 @@ namespace zalnoto.Control
                             // placeholder step in convertVariablesMessage deserializes ValueObject
                             // again and so does not see this expansion.
                             modelgpt.setOrGetItemGpt.InstructionText = await convertVariablesMessage(modelgpt.setOrGetItemGpt.InstructionText, null, name, number, perguntauser, messageresponse, messageresponselist);
-                            break;
+                            // The step sends nothing itself: its answer fills [[chatgpt_resposta]]
+                            // in a message item, so it skips every dispatch below.
+                            continue;
                         case "Pinneditem":
                             modelPinned = JsonConvert.DeserializeObject<ModelFlowItemsPinned>(messageresponse.ValueObject);
                             break;

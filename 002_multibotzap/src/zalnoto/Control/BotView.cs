@@ -208,9 +208,12 @@ namespace zalnoto.Control
             {
                 if (tabpagefor.Name == Id.ToString())
                 {
-                    // Remove as opções das respostas
+                    // Remove as opções das respostas e os contatos do robô
                     ConstantsConfig.saveSettings.listaBots.RemoveAll(item => item.Id == Id);
+                    ConstantsConfig.saveSettings.listaMessages.RemoveAll(item => item.BotId == Id);
                     ConstantsConfig.saveSettings.Save();
+                    ConstantsConfig.saveSettingsContacts.listaContacts.RemoveAll(item => item.BotId == Id);
+                    ConstantsConfig.saveSettingsContacts.Save();
 
                     // Remove o WhatsApp web
                     var brsregs = tabpagefor.Controls.OfType<BrowserControl>().ToList();

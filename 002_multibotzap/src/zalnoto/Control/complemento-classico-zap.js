@@ -28,10 +28,13 @@
       var entrou = msg.type === 'gp2' && ['add', 'invite', 'linked_group_join'].indexOf(msg.subtype) >= 0;
       if (msg.type !== 'chat' && !entrou) return;
       var c = Store().Chat.get(msg.id.remote);
+      // Na entrada o nome é o do membro que entrou (o primeiro), ou o número dele; a conversa segue a do grupo.
+      var membro = entrou && (msg.recipients || [])[0];
+      var m = membro && Store().Contact.get(membro);
       var ev = {
         id: msg.id._serialized,
         idBrowser: String(id),
-        name: msg.notifyName || (c && c.formattedTitle) || '',
+        name: membro ? ((m && (m.pushname || m.formattedName)) || membro.user) : (msg.notifyName || (c && c.formattedTitle) || ''),
         contact: msg.id.remote.user,
         message: entrou ? '[[entrou-no-grupo]]' : (msg.body || ''),
         quant_msg: c ? modelos(c.msgs).length : 0,

@@ -1,5 +1,6 @@
 using multibotzap.Control.sender;
 using System;
+using zalnoto.Control;
 
 namespace multibotzap.Control.messages
 {
@@ -10,6 +11,7 @@ namespace multibotzap.Control.messages
     {
         private readonly SDControlFrame senderControl;
         private readonly TemplateControl templateControl;
+        private readonly MessagesLayout layoutMessage;
 
         public Delayitem(SDControlFrame senderControl)
         {
@@ -21,6 +23,12 @@ namespace multibotzap.Control.messages
         {
             InitializeComponent();
             this.templateControl = templateControl;
+        }
+
+        public Delayitem(MessagesLayout messagesLayout)
+        {
+            InitializeComponent();
+            layoutMessage = messagesLayout;
         }
 
         /// <summary>
@@ -49,9 +57,13 @@ namespace multibotzap.Control.messages
             {
                 senderControl.removeFlow(this);
             }
-            else
+            else if (templateControl != null)
             {
                 templateControl.removeFlow(this);
+            }
+            else
+            {
+                layoutMessage.removeFlow(this);
             }
             this.Invalidate();
         }
