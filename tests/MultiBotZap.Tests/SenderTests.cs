@@ -89,6 +89,8 @@ namespace MultiBotZap.Tests
 
         private static DataGridView Grade(SDControlFrame sd) => Campo<DataGridView>(sd, "dataGridContactsSender");
 
+        private static DataGridView GradeContatos(UserControl tela) => Campo<DataGridView>(tela, "dataGridContacts");
+
         private static List<int> Progressos(SDControlFrame sd) =>
             Grade(sd).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells[2].Value)).ToList();
 
@@ -177,6 +179,23 @@ namespace MultiBotZap.Tests
             var linhas = File.ReadAllLines(saida);
             Assert.Equal("Ana,5511911111111,100", linhas[0]);
             Assert.Equal("Caio,5511933333333,0", linhas[2]);
+        }
+
+        [Fact]
+        public void CsvNumberAlreadyInTheGridIsSentOnceWithRepeatsRemoved()
+        {
+            var sc = NovoRobo();
+            var sd = sc.senderControlFrame;
+            var csv = Arquivo("repetido.csv", "Ana,5511914141414\n");
+            Ui.Run(async () =>
+            {
+                sd.addContactSender(new Contact { Nome = "Ana", Número = "5511914141414", Progresso = 0 });
+                sd.AddCsvDataToDataGridView("csv", csv, Campo<multibotzap.Grafics.CustomDataGridView>(sd, "dataGridContactsSender")); // "Sempre remover repetições de leads" ticked by default
+                Texto(sd, "Oi [[Nome]]");
+                Clique(sd, "btnSendMessage_Click");
+                await Ui.Until(() => !sd.Enviando, 30);
+            }, 40);
+            Assert.Single(Scripts(sc, "\"Oi Ana\""));
         }
 
         [Fact]
@@ -346,6 +365,40 @@ namespace MultiBotZap.Tests
         }
 
         [Fact]
+        public void ASearchAfterOneMatchingNothingFindsTheMatchingRows()
+        {
+            var sc = NovoRobo();
+            Ui.Run(async () =>
+            {
+                sc.leadsControlFrame.PegarContatos();
+                sc.groupsControlFrame.CarregarGrupos();
+                await Ui.Until(() => GradeContatos(sc.leadsControlFrame).Rows.Count == 2 && GradeContatos(sc.groupsControlFrame).Rows.Count == 1);
+                foreach (var (tela, nome) in new (UserControl, string)[] { (sc.leadsControlFrame, "Carla"), (sc.groupsControlFrame, "Equipe") })
+                {
+                    Campo<Control>(tela, "txtSearchContacts").Text = "zzz";
+                    Campo<Control>(tela, "txtSearchContacts").Text = nome.Substring(0, 2);
+                    Assert.Equal(nome, GradeContatos(tela).Rows.Cast<DataGridViewRow>().Single().Cells[1].Value);
+                }
+            });
+        }
+
+        [Fact]
+        public void LoadingGroupsLogsNoError()
+        {
+            WebView2.Page = (b, s) => s.Contains("MBZ.grupos()") ? "[{\"name\":\"A\",\"number\":\"1@g.us\"},{\"name\":\"B\",\"number\":\"2@g.us\"}]" : Pagina(b, s);
+            var gp = NovoRobo().groupsControlFrame;
+            var log = Path.Combine(ConstantsConfig.documents, "Logs", "error_log.txt");
+            Func<string> lido = () => File.Exists(log) ? File.ReadAllText(log) : "";
+            var antes = lido();
+            Ui.Run(async () =>
+            {
+                gp.CarregarGrupos();
+                await Ui.Until(() => GradeContatos(gp).Rows.Count == 2);
+            });
+            Assert.DoesNotContain("Classe: 'LDControlFrame'", lido().Substring(antes.Length)); // the groups frame's tag
+        }
+
+        [Fact]
         public void TemplateIsSavedOfferedLoadedIntoTheFlowAndRemoved()
         {
             var sc = NovoRobo();
@@ -375,6 +428,27 @@ namespace MultiBotZap.Tests
             });
             Assert.DoesNotContain(id, sd.cbTemplates.Items.Cast<string>());
             Assert.DoesNotContain(id, File.ReadAllText(arquivo));
+        }
+
+        [Fact]
+        public void TemplateSavesAChatGptStepAndLoadsItIntoTheFlow()
+        {
+            var sc = NovoRobo();
+            var tp = sc.templatesControlFrame;
+            var sd = sc.senderControlFrame;
+            Ui.Run(() =>
+            {
+                Clique(tp, "addNewTemplate_Click");
+                var tc = tp.panelListTemplates.Controls.OfType<TemplateControl>().Last();
+                Clique(tc, "btnaddchatgpt_Click");
+                var gpt = tc.FlowMessages.OfType<Chatgptitem>().Single();
+                Clique(gpt, "Messageitem_Load"); // as when the template screen shows it
+                gpt.setOrGetItemGpt = new ModelGpt { checkTextIntruction = true, InstructionText = "Resuma" };
+                Clique(tp, "saveTemplates_Click");
+                sd.cbTemplates.SelectedItem = tc.Id;
+                Assert.Equal("Resuma", sd.FlowMessages.OfType<Chatgptitem>().Single().setOrGetItemGpt.InstructionText);
+                Clique(tc, "removeTemplate_Click");
+            });
         }
 
         [Fact]

@@ -50,7 +50,7 @@ namespace multibotzap.Control.messages
             this.templateControl = templateControl;
             checkGptInstruction.Visible = false;
             checkGptResponseDirect.Visible = false;
-            cbVariable.DataSource = this.SenderControl.getCbVariables(this);
+            cbVariable.DataSource = this.templateControl.getCbVariables(this);
         }
         public List<string> VariablesList
         {
@@ -137,7 +137,7 @@ namespace multibotzap.Control.messages
                 this.cbVariable.DataSource = layoutMessage.getCbVariables(this);
             } else
             {
-                this.cbVariable.DataSource = SenderControl.getCbVariables(this);
+                this.cbVariable.DataSource = SenderControl != null ? SenderControl.getCbVariables(this) : templateControl.getCbVariables(this);
             }
         }
         private void addCopyText()

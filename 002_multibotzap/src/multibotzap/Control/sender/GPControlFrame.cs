@@ -135,10 +135,6 @@ namespace multibotzap.Control.sender
                     // Selection is set after the flag is reset, so this raises one
                     // SelectionChanged that fills the detail panel for the first row.
                     dataGridContacts.Rows[0].Selected = true;
-
-                    // Sorting happens after the grid is filled, so the sorted order appears only
-                    // on the next rebuild.
-                    sender.modelSenderGroups.Sort();
                 }
             }
             catch (Exception ex)
@@ -238,7 +234,7 @@ namespace multibotzap.Control.sender
             string type = dataGridView.Name == "dataGridContacts" ? "c" : "g";
             if (type == "c")
             {
-                if (dataGridView.Rows.Count > 0)
+                if (sender.modelSenderGroups.Count > 0)
                 {
                     string selected = comboSelectGrid.GetItemText(comboSelectGrid.SelectedItem);
                     // Matches a case-insensitive substring anywhere in the chosen field. Groups

@@ -352,8 +352,8 @@ namespace multibotzap.Control.sender
                 if (type == "c")
                 {
                     // Filtering reads the model list, not the grid rows, so each keystroke starts
-                    // again from the full list. It only runs while the grid has at least one row.
-                    if (dataGridView.Rows.Count > 0)
+                    // again from the full list. It only runs while the list has at least one entry.
+                    if (sender.modelSenderContacts.Count > 0)
                     {
                         var selected = comboSelectGrid.GetItemText(comboSelectGrid.SelectedItem);
                         var selectedCustomContacts = cbCustomContacts.GetItemText(cbCustomContacts.SelectedItem);

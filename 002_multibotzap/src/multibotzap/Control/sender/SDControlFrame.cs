@@ -418,7 +418,7 @@ namespace multibotzap.Control.sender
 
                 try
                 {
-                    List<Contact> contacts = new List<Contact>();
+                    List<Contact> contacts = dataGridContactsSender.Rows.Cast<DataGridViewRow>().Select(row => GetContactFromRow(row.Index)).ToList();
 
                     using (StreamReader reader = new StreamReader(filePath))
                     {
@@ -1198,7 +1198,7 @@ namespace multibotzap.Control.sender
                     flowMessages.Controls.Add(item);
                 }
             }
-            else
+            else if (cbTemplates.SelectedIndex != -1)
             {
                 ConstantsCtr.Caixa("Template não encontrado.");
             }
