@@ -135,6 +135,10 @@ namespace multibotzap.Control.sender
                     // Selection is set after the flag is reset, so this raises one
                     // SelectionChanged that fills the detail panel for the first row.
                     dataGridContacts.Rows[0].Selected = true;
+
+                    // Sorting happens after the grid is filled, so the sorted order appears only
+                    // on the next rebuild.
+                    sender.modelSenderGroups.Sort();
                 }
             }
             catch (Exception ex)
