@@ -431,7 +431,7 @@ namespace MultiBotZap.Tests
         }
 
         [Fact]
-        public void TemplateSavesAChatGptStepAndLoadsItIntoTheFlow()
+        public void TemplateSavesAChatGptStepLoadsItIntoTheFlowAndRemovesIt()
         {
             var sc = NovoRobo();
             var tp = sc.templatesControlFrame;
@@ -447,6 +447,8 @@ namespace MultiBotZap.Tests
                 Clique(tp, "saveTemplates_Click");
                 sd.cbTemplates.SelectedItem = tc.Id;
                 Assert.Equal("Resuma", sd.FlowMessages.OfType<Chatgptitem>().Single().setOrGetItemGpt.InstructionText);
+                Clique(gpt, "closeflow_Click");
+                Assert.Empty(tc.FlowMessages.OfType<Chatgptitem>());
                 Clique(tc, "removeTemplate_Click");
             });
         }

@@ -99,14 +99,18 @@ namespace multibotzap.Control.messages
         private void closeflow_Click(object sender, EventArgs e)
         {
             // Removes through the message layout when one is set, otherwise through the sender
-            // owner.
+            // or template owner.
             if (layoutMessage != null)
             {
                 layoutMessage.removeFlow(this);
             }
-            else
+            else if (SenderControl != null)
             {
                 SenderControl.removeFlow(this);
+            }
+            else
+            {
+                templateControl.removeFlow(this);
             }
             this.Invalidate();
         }
