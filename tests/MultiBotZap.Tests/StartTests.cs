@@ -128,6 +128,33 @@ namespace MultiBotZap.Tests
         }
 
         [Fact]
+        public void TheLogsScreenChosenIsDrawnInsideMainsContentPanel()
+        {
+            Programa.Iniciar();
+            Ui.Run(async () =>
+            {
+                var main = ConstantsFrames.main;
+                ConstantsFrames.AbrirMain();
+                try
+                {
+                    Achar<Button>(main, "logbtnmenu").PerformClick();
+                    var lista = Achar<ListBox>(ConstantsFrames.logsFrame, "listLogs");
+                    Assert.True(lista.Visible && main.contentPanel.Contains(lista));
+                    // What the screen shows at the clear button's place in Main's content panel.
+                    var botao = Achar<Button>(ConstantsFrames.logsFrame, "btnClearLogs");
+                    var ponto = main.contentPanel.PointToScreen(botao.Location + new System.Drawing.Size(5, 5));
+                    using (var pixel = new System.Drawing.Bitmap(1, 1))
+                    using (var g = System.Drawing.Graphics.FromImage(pixel))
+                        await Ui.Until(() => { g.CopyFromScreen(ponto, System.Drawing.Point.Empty, pixel.Size); return pixel.GetPixel(0, 0).ToArgb() == botao.BackColor.ToArgb(); }, 5);
+                }
+                finally
+                {
+                    main.Hide();
+                }
+            });
+        }
+
+        [Fact]
         public void LogLinesFromAWorkerThreadReachTheLogsScreenAndRaiseRegistrado()
         {
             Programa.Iniciar();

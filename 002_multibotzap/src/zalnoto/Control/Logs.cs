@@ -25,8 +25,10 @@ namespace zalnoto.Control
         {
             InitializeComponent();
             // Created now, on the screen's thread, so lines from workers are handed to it even
-            // before the screen is first shown.
+            // before the screen is first shown. Main has no window yet, so under Mono this one
+            // stays outside it: it is made again, inside Main, each time the screen is shown.
             CreateHandle();
+            VisibleChanged += (s, e) => { if (Visible) RecreateHandle(); };
             loadTranslate();
         }
 
