@@ -78,6 +78,30 @@ namespace MultiBotZap.Tests
         }
 
         [Fact]
+        public void DelayLabelsShowTheValuesTheSettingsAreLoadedWith()
+        {
+            Programa.Iniciar();
+            var s = ConstantsConfig.saveSettings.Settings;
+            var antes = (s.Custom, s.Default, s.Welcome);
+            Ui.Run(() =>
+            {
+                var tela = ConstantsFrames.settingsFrame;
+                try
+                {
+                    (s.Custom, s.Default, s.Welcome) = (new TypeMessage { MediaDelay = 11, MessageDelay = 12 }, new TypeMessage { MediaDelay = 13, MessageDelay = 14 }, new TypeMessage { MediaDelay = 15, MessageDelay = 16 });
+                    tela.loadConfigs(); // what the screen runs when built after a restart
+                    var rotulos = Delays(Achar<MessageCard>(tela, "messageCard1")).Select(t => t.Parent).Distinct().SelectMany(g => g.Controls.OfType<Label>());
+                    Assert.Equal(new[] { "Mídia: 11s", "Mensagem: 12s", "Mídia: 13s", "Mensagem: 14s", "Mídia: 15s", "Mensagem: 16s" }, rotulos.Select(l => l.Text));
+                }
+                finally
+                {
+                    (s.Custom, s.Default, s.Welcome) = antes;
+                    tela.loadConfigs();
+                }
+            });
+        }
+
+        [Fact]
         public void UpdateCheckOpensTheUpdateWindowForANewerVersionWhichSavesTheInstaller()
         {
             Programa.Iniciar();

@@ -125,9 +125,9 @@ namespace multibotzap.Control.menu.cards
                 Size = new Size(470, 45),
                 TickStyle = TickStyle.BottomRight
             };
-            // Scroll fires when the user moves the slider, not when Value is set from code, so the
-            // label only changes on user input.
-            tbMedia.Scroll += (s, e) => lblMedia.Text = $"Mídia: {tbMedia.Value}s";
+            // ValueChanged fires when the user moves the slider and when Value is set from code
+            // (Settings.loadConfigs), so the label shows the loaded value too.
+            tbMedia.ValueChanged += (s, e) => lblMedia.Text = $"Mídia: {tbMedia.Value}s";
 
             var lblMsg = new Label
             {
@@ -144,7 +144,7 @@ namespace multibotzap.Control.menu.cards
                 Size = new Size(470, 45),
                 TickStyle = TickStyle.BottomRight
             };
-            tbMsg.Scroll += (s, e) => lblMsg.Text = $"Mensagem: {tbMsg.Value}s";
+            tbMsg.ValueChanged += (s, e) => lblMsg.Text = $"Mensagem: {tbMsg.Value}s";
 
             gb.Controls.Add(lblMedia);
             gb.Controls.Add(tbMedia);
