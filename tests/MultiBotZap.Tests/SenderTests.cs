@@ -247,6 +247,27 @@ namespace MultiBotZap.Tests
         }
 
         [Fact]
+        public void AfterALanguageSwitchOnePressOfSendSendsToTheLoadedContacts()
+        {
+            var sc = NovoRobo();
+            var sd = sc.senderControlFrame;
+            var combo = Campo<ComboBox>(ConstantsFrames.main, "comboTradutor");
+            int indice = combo.SelectedIndex;
+            Ui.Run(async () =>
+            {
+                try
+                {
+                    sd.addContactSender(new Contact { Nome = "Ana", Número = "5511947777777", Progresso = 0 });
+                    Texto(sd, "Hi [[Nome]]");
+                    combo.SelectedIndex = ConstantsTranslate.language == "en" ? 1 : 0; // "SEND" against "ENVIAR"
+                    Clique(sd, "btnSendMessage_Click");
+                    await Ui.Until(() => Scripts(sc, "\"Hi Ana\"").Count == 1 && !sd.Enviando);
+                }
+                finally { combo.SelectedIndex = indice; }
+            });
+        }
+
+        [Fact]
         public void ShellPreparesSchedulesSendsCountsAndStopsOnAnEnglishSystem()
         {
             var idioma = ConstantsTranslate.language;

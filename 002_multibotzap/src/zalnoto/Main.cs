@@ -270,6 +270,10 @@ namespace zalnoto
             {
                 ConstantsFrames.logsFrame.loadTranslate();
             }
+            if (ConstantsFrames.senderFrame != null)
+            {
+                ConstantsFrames.senderFrame.loadConfigs();
+            }
             loadTranslate();
         }
 

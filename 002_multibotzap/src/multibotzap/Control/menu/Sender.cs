@@ -22,6 +22,13 @@ namespace multibotzap.Control.menu
 
         public void loadConfigs()
         {
+            // Each robot's send screens made so far (they are made when its tab is first shown).
+            foreach (SenderControl senderControl in tabsSenders.TabPages.Cast<TabPage>().SelectMany(p => p.Controls.OfType<SenderControl>()))
+            {
+                senderControl.senderControlFrame?.loadTranslate();
+                senderControl.leadsControlFrame?.loadTranslate();
+                senderControl.groupsControlFrame?.loadTranslate();
+            }
         }
 
         private void clearFolder(string FolderName)

@@ -102,7 +102,9 @@ namespace multibotzap.Control.sender
             lblAutoSendType.Text = ConstantsTranslate.Translate("lblAutoSendType");
             tabProgramSender.Text = ConstantsTranslate.Translate("tabProgramSender");
             lblDelaySecondsSend.Text = ConstantsTranslate.Translate("lblDelaySecondsSend");
-            btnSendMessage.Text = ConstantsTranslate.Translate("btnSendMessage");
+            // The label is the run state, so a running or paused send keeps its own.
+            btnSendMessage.Text = ConstantsTranslate.Translate(flowMessages.Enabled ? variable_send
+                : programation_mode == "pause" ? variable_next : variable_stop);
             lblExportTitle.Text = ConstantsTranslate.Translate("groupOptionsExport");
             btnExportarContacts.Text = ConstantsTranslate.Translate("btnExportarContacts");
             lblImportTitle.Text = ConstantsTranslate.Translate("groupOptionsImport");
