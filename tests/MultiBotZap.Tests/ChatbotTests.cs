@@ -297,6 +297,28 @@ namespace MultiBotZap.Tests
         }
 
         [Fact]
+        public void AConnectedCardKeepsItsConnectedTextAfterALanguageSwitch()
+        {
+            var (bot, b) = NovoRobo();
+            var combo = Campo<ComboBox>(ConstantsFrames.main, "comboTradutor");
+            int indice = combo.SelectedIndex;
+            Ui.Run(async () =>
+            {
+                try
+                {
+                    lock (logados) logados.Add(b.WebViewBrowser);
+                    await Ui.Until(() => Campo<System.Windows.Forms.Control>(bot, "activebotstatus").BackColor == Color.Green && b.stateconnection);
+                    foreach (int i in new[] { ConstantsTranslate.language == "en" ? 1 : 0, indice }) // there and back
+                    {
+                        combo.SelectedIndex = i;
+                        Assert.Equal(ConstantsTranslate.Translate("statusTextbotConnect"), Campo<Label>(bot, "statusTextbot").Text);
+                    }
+                }
+                finally { combo.SelectedIndex = indice; }
+            });
+        }
+
+        [Fact]
         public void RepliesExportedWithTheirMediaComeBackWhole()
         {
             var (bot, _) = NovoRobo();

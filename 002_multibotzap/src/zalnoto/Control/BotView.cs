@@ -447,10 +447,8 @@ namespace zalnoto.Control
 
         public void loadTranslate()
         {
-            statusTextbot.Text = multibotzap.Constants.ConstantsTranslate.Translate(statusTextbot.Name);
-            // Overwrites the key with its translation, so updateState later passes the translated
-            // text to Translate.
-            statusTextbotConnect = multibotzap.Constants.ConstantsTranslate.Translate(statusTextbotConnect);
+            // The text of the state the light shows (updateState makes it green when connected).
+            statusTextbot.Text = multibotzap.Constants.ConstantsTranslate.Translate(activebotstatus.BackColor == Color.Green ? statusTextbotConnect : statusTextbot.Name);
 
             // Title becomes "<translated label> - Id", for example "... - 3" for Id 3.
             nameTitleBot.Text = string.Format("{0} - {1}", multibotzap.Constants.ConstantsTranslate.Translate(nameTitleBot.Name), Id);
