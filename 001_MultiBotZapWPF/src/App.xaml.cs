@@ -282,9 +282,14 @@ public partial class App : Application
             AppDomain.CurrentDomain.BaseDirectory,
             "erro.log");
 
-        System.IO.File.AppendAllText(
-            caminho,
-            DateTime.Now.ToString("s") + " " +
-            erro + Environment.NewLine);
+        // A program folder the user cannot write to must not turn a logged error into a new one.
+        try
+        {
+            System.IO.File.AppendAllText(
+                caminho,
+                DateTime.Now.ToString("s") + " " +
+                erro + Environment.NewLine);
+        }
+        catch { }
     }
 }
