@@ -1074,7 +1074,7 @@ namespace MultiBotZap.WPF
         /// <summary>
         /// A legenda de uma etapa de arquivo é gravada num item de texto separado,
         /// logo antes do arquivo. Uma mensagem de texto que não é legenda ganha uma
-        /// pausa de zero segundos antes do arquivo seguinte, para não ser lida como
+        /// pausa de zero segundos antes do arquivo seguinte sem legenda, para não ser lida como
         /// legenda dele ao abrir de novo.
         /// </summary>
         private static List<ModelFlowMessages> Sequencia(List<Etapa> etapas)
@@ -1098,8 +1098,8 @@ namespace MultiBotZap.WPF
                 // A null item is left out of the flow.
                 if (f != null) fila.Add(f);
 
-                // texto antes de um arquivo: pausa de 0 s que separa os dois
-                if (e.EhTexto && depois != null && depois.EhArquivo)
+                // texto antes de um arquivo sem legenda: pausa de 0 s que separa os dois
+                if (e.EhTexto && depois != null && depois.EhArquivo && (depois.EhAudio || string.IsNullOrWhiteSpace(depois.Legenda)))
                     fila.Add(Etapa.Pausa(0));
             }
             return fila;
