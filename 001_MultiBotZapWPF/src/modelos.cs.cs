@@ -26,13 +26,15 @@ namespace MultiBotZap.WPF
         static string Pasta => zalnoto.Constants.ConstantsConfig.documents;
         static string Arquivo => Path.Combine(Pasta, "modelos-envio.json");
         static string PastaArquivos => Path.Combine(Pasta, "modelos");
+        static bool leituraFalhou;
 
         public static List<ModeloEnvio> Carregar()
         {
             try
             {
-                // Any read or parse error returns an empty list. A list saved after that replaces
-                // the file.
+                leituraFalhou = false;
+                // Any read or parse error returns an empty list. Saving stays blocked until a
+                // later load reads the file.
                 if (File.Exists(Arquivo))
                     return JsonConvert.DeserializeObject<List<ModeloEnvio>>(File.ReadAllText(Arquivo))
                            ?? new List<ModeloEnvio>();
@@ -46,11 +48,13 @@ namespace MultiBotZap.WPF
 
                 return herdados;
             }
-            catch { return new List<ModeloEnvio>(); }
+            catch { leituraFalhou = File.Exists(Arquivo); return new List<ModeloEnvio>(); }
         }
 
         public static void Gravar(List<ModeloEnvio> lista)
         {
+            if (leituraFalhou)
+                throw new IOException("Os modelos salvos não puderam ser lidos. Feche e abra a janela de novo.");
             Directory.CreateDirectory(Pasta);
             // Grava via arquivo temporário e troca em seguida: se o programa fechar na hora
             // de salvar, o guarda antigo (que já funcionava) não é perdido pela metade.
