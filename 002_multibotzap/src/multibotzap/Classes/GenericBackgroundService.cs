@@ -29,10 +29,17 @@ namespace multibotzap.Classes
             {
                 // A new scope on each pass, so T and its scoped dependencies are created and
                 // disposed once per run.
-                using (var scope = _serviceProvider.CreateScope())
+                try
                 {
-                    var service = scope.ServiceProvider.GetRequiredService<T>();
-                    await ExecuteServiceAsync(service);
+                    using (var scope = _serviceProvider.CreateScope())
+                    {
+                        var service = scope.ServiceProvider.GetRequiredService<T>();
+                        await ExecuteServiceAsync(service);
+                    }
+                }
+                catch (Exception ex) when (!stoppingToken.IsCancellationRequested)
+                {
+                    Console.WriteLine($"{nameClass}: {ex.Message}");
                 }
 
                 // The wait starts after the run finishes, so passes are the interval plus the run
