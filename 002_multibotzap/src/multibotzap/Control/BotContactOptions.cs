@@ -531,6 +531,8 @@ namespace multibotzap.Control
 
                 dataGridContacts.DataSource = null;
                 dataGridContacts.DataSource = modelBotContacts.botContacts;
+                colorGrid();
+                loadInfoState();
             }
         }
 
