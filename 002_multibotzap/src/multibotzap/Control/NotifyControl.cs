@@ -484,7 +484,10 @@ namespace multibotzap.Control
                     // The placeholder new row cannot be removed from the grid, so it is skipped.
                     if (!item.IsNewRow)
                     {
+                        int removedIndex = item.Index;
                         this.dataGridNotifyReceiver.Rows.Remove(item);
+                        notify_news.RemoveAll(index => index == removedIndex);
+                        for (int i = 0; i < notify_news.Count; i++) if (notify_news[i] > removedIndex) notify_news[i]--;
                     }
                 }
             }
@@ -492,6 +495,7 @@ namespace multibotzap.Control
 
         private void btnRmAllNotify_Click(object sender, EventArgs e)
         {
+            notify_news.Clear();
             this.dataGridNotifyReceiver.Rows.Clear();
         }
     }
