@@ -106,9 +106,9 @@ namespace multibotzap.Control
 
                 foreach (var item in sender.FlowMessages)
                 {
-                    // Both operands are plain reads, so the non-short-circuit | acts like ||. The
+                    // A number with no lid is invalid, also when TypeSendMessage 1 sends by id. The
                     // invalid-number log repeats once per flow item.
-                    if ((!string.IsNullOrEmpty(numberResult) | isnumberid))
+                    if (!string.IsNullOrEmpty(numberResult))
                     {
                         if (numberIsNew)
                         {
@@ -210,10 +210,9 @@ namespace multibotzap.Control
 
                                 Webhook webhook = new Webhook(modelapiwb.ServerWbConfig.Type, modelapiwb.ServerWbConfig.Server, modelapiwb.ServerWbConfig.Data);
                                 responsejson = await webhook.RequestServerAsync();
-                                // An empty response drops the layout. A non-empty one keeps
-                                // modelapiwb set, so this branch is taken again on later items
-                                // until the Messageitem case clears it along with responsejson.
-                                modelapiwb = string.IsNullOrEmpty(responsejson) ? null : modelapiwb;
+                                // The layout is dropped after one request. responsejson is kept
+                                // until the Messageitem case clears it.
+                                modelapiwb = null;
 
                             }
                             else if (modelDelay != null)
@@ -515,7 +514,7 @@ namespace multibotzap.Control
                     }
                 }
 
-                if (lastVariablesApiWb != null)
+                if (lastVariablesApiWb != null && !string.IsNullOrEmpty(json))
                 {
                     JsonVariableReplacer replacer = new JsonVariableReplacer();
                     json = zalnoto.WhatsApp.Utils.CleanResponseJson(json);
