@@ -162,6 +162,7 @@ namespace multibotzap.Control.messages
                 // Re-arms initialisation so the Media setter rebinds the combo to this file's
                 // types.
                 this.initMedia = true;
+                _mediaindice = 0;
 
                 List<string> listtypes = MidiaImage.getListTypes(MimeTypes.GetContentType(filePath));
                 Random random = new Random();
@@ -205,6 +206,7 @@ namespace multibotzap.Control.messages
                         // Same steps as addNewMediaDrop, for a file picked in the dialog.
                         filePath = OpenFileDialog.FileName;
                         this.initMedia = true;
+                        _mediaindice = 0;
 
                         List<string> listtypes = MidiaImage.getListTypes(MimeTypes.GetContentType(filePath));
                         Random random = new Random();
@@ -232,6 +234,7 @@ namespace multibotzap.Control.messages
         {
             // Only the first dropped file is used; any others are ignored.
             string[] Files = (string[])e.Data.GetData(DataFormats.FileDrop);
+            if (Files == null) return;
             Console.WriteLine("File:" + Files[0]);
             addNewMediaDrop(Files[0]);
         }
