@@ -108,9 +108,9 @@ namespace multibotzap.Control.messages
             {
                 var txtSeleted = messagetext.SelectedText;
                 var conv = simbol;
-                // Every occurrence of the selection is wrapped, not just the selected one.
-                // Selecting "oi" with "*" turns "oi oi" into "*oi* *oi*".
-                messagetext.Text = messagetext.Text.Replace(txtSeleted, conv + txtSeleted + conv);
+                // Only the selected text is wrapped, not other occurrences of it.
+                // Selecting the first "oi" with "*" turns "oi oi" into "*oi* oi".
+                messagetext.SelectedText = conv + txtSeleted + conv;
             }
             else
             {
