@@ -856,6 +856,7 @@ namespace multibotzap.Control.sender
         /// </summary>
         private async void SimulateSendingContact(Contact contact)
         {
+            Timer currentTimer = timer;
             timer.Stop();
 
             Console.WriteLine("Enviando contato: " + contact.Nome + ", " + contact.Número);
@@ -895,7 +896,7 @@ namespace multibotzap.Control.sender
 
             // A paused run keeps the timer stopped here; the resume branch of
             // SendMessageProgressAsync starts it again.
-            if (!programation_mode.Equals("pause")) timer.Start();
+            if (!programation_mode.Equals("pause") && timer != null && timer == currentTimer) timer.Start();
         }
 
         private void OpenCsvFile()
@@ -1062,9 +1063,14 @@ namespace multibotzap.Control.sender
                 {
                     foreach (DataGridViewRow data in dataGridContactsSender.SelectedRows)
                     {
+                        int removedIndex = data.Index;
                         dataGridContactsSender.Rows.Remove(data);
 
-                        contacts_news.RemoveAll(indice => indice == data.Index);
+                        contacts_news.RemoveAll(indice => indice == removedIndex);
+                        for (int i = 0; i < contacts_news.Count; i++)
+                        {
+                            if (contacts_news[i] > removedIndex) contacts_news[i]--;
+                        }
                     }
                 }
             }
