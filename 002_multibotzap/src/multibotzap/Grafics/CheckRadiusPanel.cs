@@ -77,16 +77,11 @@ namespace multibotzap.Grafics
             // it. Only the newly checked one passes this test, so one selection raises one event.
             if (sender is RadioButton selectedRadioButton && selectedRadioButton.Checked)
             {
-                // Obter a cor do controle contido no Radio Button
-                if (selectedRadioButton.Controls.Count > 0)
-                {
-                    // The colour comes from the button's first child control, not from the button
-                    // itself. Without a child control, no event is raised.
-                    string selectedColor = selectedRadioButton.Controls[0].BackColor.Name;
+                // Obter a cor do Radio Button: a do próprio botão, como em CheckedColor
+                string selectedColor = selectedRadioButton.BackColor.Name;
 
-                    // Disparar o evento com a cor selecionada
-                    OnCheckColorChanged(new ColorChangedEventArgs(selectedColor));
-                }
+                // Disparar o evento com a cor selecionada
+                OnCheckColorChanged(new ColorChangedEventArgs(selectedColor));
 
 
 
