@@ -90,6 +90,7 @@ namespace multibotzap.Grafics
 
             // Adicionar o novo controle ao painel principal, se ainda não estiver lá
             this.Controls.Add(activeControl);
+            activeControl.BringToFront();
         }
 
         /// <summary>
