@@ -32,6 +32,16 @@ namespace multibotzap.Grafics
             // set, keeping a 5-pixel inset from the top right.
             editButton.Location = new Point(this.Width - editButton.Width - 5, 5);  // Adjust position
 
+            // A disabled control disables its children too, so the icon is hosted by the parent
+            // to stay clickable while this box is disabled.
+            this.ParentChanged += (sender, args) =>
+            {
+                (this.Parent ?? (System.Windows.Forms.Control)this).Controls.Add(editButton);
+                editButton.BringToFront();
+                PositionEditButton();
+            };
+            this.LocationChanged += (sender, args) => PositionEditButton();
+
             // Event to handle the button click
             editButton.Click += (sender, args) =>
             {
@@ -90,7 +100,14 @@ namespace multibotzap.Grafics
         protected override void OnSizeChanged(EventArgs e)
         {
             base.OnSizeChanged(e);
-            editButton.Location = new Point(this.Width - editButton.Width - 5, 5);
+            PositionEditButton();
+        }
+
+        // Places the icon at the top right of this box, in the coordinates of whichever control hosts it
+        private void PositionEditButton()
+        {
+            Point origin = editButton.Parent == this ? Point.Empty : this.Location;
+            editButton.Location = new Point(origin.X + this.Width - editButton.Width - 5, origin.Y + 5);
         }
     }
 }
