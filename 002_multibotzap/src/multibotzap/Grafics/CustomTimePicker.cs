@@ -49,6 +49,7 @@ namespace multibotzap.Grafics
             // Botão ao lado direito
             button = new Button
             {
+                Location = new Point(textBox.Width, 0),
                 Size = new Size(30, 30),
                 FlatStyle = FlatStyle.Flat,
                 BackColor = SystemColors.Control,
