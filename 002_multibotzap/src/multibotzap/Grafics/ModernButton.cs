@@ -1293,6 +1293,12 @@ namespace multibotzap.Grafics
                     _rippleProgress = 0f;
                     _rippleTimer.Start();
                 }
+
+                // Enter is claimed as an input key, so the click is raised here.
+                if (e.KeyCode == Keys.Enter)
+                {
+                    PerformClick();
+                }
             }
         }
 
