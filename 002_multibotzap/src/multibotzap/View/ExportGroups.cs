@@ -52,12 +52,20 @@ namespace multibotzap.View
             var csv = new System.Text.StringBuilder();
             foreach (ModelGroups modelDtGdGroupstmp in modelDtGdGroups)
             {
-                string linha = $"{(nameCheckExport.Checked == true ? modelDtGdGroupstmp.name : "")},{(numberCheckExport.Checked == true ? modelDtGdGroupstmp.number : "")},{(participantsCheckExport.Checked == true ? modelDtGdGroupstmp.participants : "")},{(adminsCheckExport.Checked == true ? modelDtGdGroupstmp.admins : "")}";
+                string linha = $"{csvField(nameCheckExport.Checked == true ? modelDtGdGroupstmp.name : "")},{csvField(numberCheckExport.Checked == true ? modelDtGdGroupstmp.number : "")},{csvField(participantsCheckExport.Checked == true ? modelDtGdGroupstmp.participants : "")},{csvField(adminsCheckExport.Checked == true ? modelDtGdGroupstmp.admins : "")}";
                 csv.AppendLine(linha);
             }
             // Overwrites any existing file, and writes the same text for .csv and .txt; an empty
             // list gives an empty file.
             System.IO.File.WriteAllText(filePath, csv.ToString());
+        }
+
+        private static string csvField(object value)
+        {
+            string text = value == null ? "" : value.ToString();
+            if (text.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0)
+                return text;
+            return "\"" + text.Replace("\"", "\"\"") + "\"";
         }
 
         private void closeBtn_Click(object sender, EventArgs e)
