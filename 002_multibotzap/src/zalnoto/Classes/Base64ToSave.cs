@@ -12,6 +12,11 @@ namespace zalnoto.Classes
   public static class Base64ToSave
   {
     public static string pathmedias = Path.Combine(ConstantsConfig.appData, "Medias");
+    private static string MediaName(string name, string id)
+    {
+      var ext = Path.GetExtension(name);
+      return ext.Length == 0 ? name + $"_{id}.txt" : name.Replace(ext, $"_{id}.txt");
+    }
     /// <summary>
     /// Stores the file's bytes as Base64 text in pathmedias. The copy's name swaps the extension
     /// for "_{id}.txt", so "photo.jpg" with id "7" becomes "photo_7.txt".
@@ -20,7 +25,7 @@ namespace zalnoto.Classes
     {
       Directory.CreateDirectory(pathmedias);
 
-      var filename = Path.GetFileName(path).Replace(Path.GetExtension(path), $"_{id}.txt");
+      var filename = MediaName(Path.GetFileName(path), id);
       var imagenome = Path.Combine(pathmedias, filename);
       var base64 = Convert.ToBase64String(File.ReadAllBytes(path));
       Console.WriteLine(base64);
@@ -35,7 +40,7 @@ namespace zalnoto.Classes
       if (Directory.Exists(pathmedias))
       {
 
-        var path = Path.Combine(pathmedias, name.Replace(Path.GetExtension(name), $"_{id}.txt"));
+        var path = Path.Combine(pathmedias, MediaName(name, id));
         Console.WriteLine("caminho:" + path);
         if (File.Exists(path))
         {
@@ -63,7 +68,7 @@ namespace zalnoto.Classes
         if (Directory.Exists(mediasFolder))
         {
 
-          var path = Path.Combine(mediasFolder, filename.Replace(Path.GetExtension(filename), $"_{id}.txt"));
+          var path = Path.Combine(mediasFolder, MediaName(filename, id));
           Console.WriteLine("caminho:" + path);
           if (File.Exists(path))
           {
