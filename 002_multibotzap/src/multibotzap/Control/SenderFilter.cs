@@ -487,10 +487,12 @@ namespace multibotzap.Control
                 }
 
                 // Por fim, trocar o restante (se houver) sem comparação frágil
-                message = message.Replace("[[Nome]]", name);
+                // A webhook body is JSON, so the values go in as JSON string text.
+                bool isBody = messageFlowMessage.Name == "Apiwbitem";
+                message = message.Replace("[[Nome]]", isBody ? zalnoto.Control.BotFilter.JsonTexto(name) : name);
                 // number is the value passed in, which is already the lid-resolved value when
                 // TypeSendMessage is 1.
-                message = message.Replace("[[Numero]]", number);
+                message = message.Replace("[[Numero]]", isBody ? zalnoto.Control.BotFilter.JsonTexto(number) : number);
 
                 bool isInputText = messageFlowMessage.Name == "Messageitem" || messageFlowMessage.Name == "Chatgptitem" || messageFlowMessage.Name == "Apiwbitem";
                 var lastvaluechatgpt = modelBotMessages.FlowMessages.OfType<Chatgptitem>().Where(item => item.Name == "Chatgptitem" && isInputText).ToList();

@@ -99,7 +99,7 @@ namespace zalnoto.Control
                     {
                         // Default rules are those with TypePergunta 1. They are picked below only
                         // when neither an exact match nor a welcome applies.
-                        return message_search.BotId.Equals(this.id) && message_search.Messages.PerguntaMessage.TypePergunta.Equals(1) && (isgroup ? message_search.TypeSends.Groups : message_search.TypeSends.Contacts) && IsWithinScheduledHours(message_search);
+                        return message_search.BotId.Equals(this.id) && message_search.Messages?.PerguntaMessage is not null && message_search.Messages.PerguntaMessage.TypePergunta.Equals(1) && (isgroup ? (message_search.TypeSends?.Groups ?? false) : (message_search.TypeSends?.Contacts ?? false)) && IsWithinScheduledHours(message_search);
                     });
 
                     // Candidates are rules with TypePergunta 0 that score above zero in Combina. A
@@ -112,7 +112,7 @@ namespace zalnoto.Control
                             .Where(item_bot => item_bot.BotId.Equals(id))
                             .Where(r => r.Messages?.PerguntaMessage is not null
                                 && r.Messages.PerguntaMessage.TypePergunta.Equals(0)
-                                && (isgroup ? r.TypeSends.Groups : r.TypeSends.Contacts)
+                                && (isgroup ? (r.TypeSends?.Groups ?? false) : (r.TypeSends?.Contacts ?? false))
                                 && IsWithinScheduledHours(r))
                             .Select(regra => new { regra, pontos = Combina(regra, message) })
                             .Where(x => x.pontos > 0 && (SoPrimeiroContato(x.regra)
@@ -303,9 +303,8 @@ namespace zalnoto.Control
                                 }
                             }
 
-                            // A webhook with a non-empty response stays pending. Clearing it here,
-                            // together with its response, stops later items from requesting it
-                            // again and from reusing old data.
+                            // Clearing the webhook and its response here stops later items from
+                            // reusing old data.
                             modelapiwb = null;
                             responsejson = null;
                             // Fixed one-second pause after every message item, on top of the
@@ -364,7 +363,7 @@ namespace zalnoto.Control
                             Webhook webhook = new Webhook(modelapiwb.ServerWbConfig.Type, modelapiwb.ServerWbConfig.Server, modelapiwb.ServerWbConfig.Data);
 
                             responsejson = await webhook.RequestServerAsync();
-                            modelapiwb = string.IsNullOrEmpty(responsejson) ? null : modelapiwb;
+                            modelapiwb = null;
                             // Reading the whole response throws on malformed JSON. StringReader
                             // also throws on a null response. Either way the error branch logs it.
                             using (var jsonReader = new JsonTextReader(new StringReader(responsejson))) { while (jsonReader.Read()) { } }
@@ -749,9 +748,10 @@ namespace zalnoto.Control
                     catch { }
                 }
 
-                message = message.Replace("[[Nome]]", name);
-                message = message.Replace("[[Numero]]", number);
-                message = message.Replace("[[Usuario_pergunta]]", response_user);
+                bool isBody = messageFlowMessage.Name == "Apiwbitem";
+                message = message.Replace("[[Nome]]", isBody ? JsonTexto(name) : name);
+                message = message.Replace("[[Numero]]", isBody ? JsonTexto(number) : number);
+                message = message.Replace("[[Usuario_pergunta]]", isBody ? JsonTexto(response_user) : response_user);
 
                 // O index das variáveis
                 bool isInputText = messageFlowMessage.Name == "Messageitem" || messageFlowMessage.Name == "Chatgptitem" || messageFlowMessage.Name == "Apiwbitem";
@@ -789,7 +789,7 @@ namespace zalnoto.Control
                     }
                 }
 
-                if (lastVariablesApiWb != null)
+                if (lastVariablesApiWb != null && !string.IsNullOrEmpty(json))
                 {
                     JsonVariableReplacer replacer = new JsonVariableReplacer();
                     json = Utils.CleanResponseJson(json);
@@ -802,6 +802,11 @@ namespace zalnoto.Control
                 }
             }
             return message;
+        }
+        internal static string JsonTexto(string s)
+        {
+            var j = JsonConvert.ToString(s ?? "");
+            return j.Substring(1, j.Length - 2);
         }
         /// <summary>
         /// Checks a rule's previous-message condition against the chat's last message. No condition
