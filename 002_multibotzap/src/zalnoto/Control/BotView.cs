@@ -285,7 +285,8 @@ namespace zalnoto.Control
         /// </summary>
         private void btnPlayBot_Click(object sender, System.EventArgs e)
         {
-            if (getBrowserView().wpconnection && getBrowserView().stateconnection)
+            BrowserControl browser = getBrowserView();
+            if (browser != null && browser.wpconnection && browser.stateconnection)
             {
                 if (!StatusActive)
                 {
@@ -762,6 +763,7 @@ namespace zalnoto.Control
                         File.WriteAllText(Path.Combine(tempPath, "config.mtzap"), Newtonsoft.Json.JsonConvert.SerializeObject(importB, Newtonsoft.Json.Formatting.Indented));
 
                         // Cria zip com arquivo mtzap + Mídia
+                        if (File.Exists(saveFileDialog.FileName)) File.Delete(saveFileDialog.FileName);
                         ZipFile.CreateFromDirectory(tempPath, saveFileDialog.FileName);
 
                         // Apaga pasta anterior
