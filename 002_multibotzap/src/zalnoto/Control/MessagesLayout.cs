@@ -329,7 +329,7 @@ namespace zalnoto.Control
                         seltextf = "~";
                         break;
                 }
-                messagetext.Text = messagetext.Text.Replace(seltext, seltextf + seltext + seltextf);
+                messagetext.Text = messagetext.Text.Insert(messagetext.SelectionStart + seltext.Length, seltextf).Insert(messagetext.SelectionStart, seltextf);
             }
             else
             {
