@@ -248,9 +248,9 @@ namespace MultiBotZap.Tests
                     ("Delayitem", new { Seconds = 1 }),
                     ("Storageitem", new { Variable = "pedido" }),
                     ("Tagsitem", new { Name = "Cliente", Type = 0 }),
-                    ("Pinneditem", new { PinnedAction = true }),
                     Texto("Olá [[Nome]]"),
-                    ("Apiwbitem", new { VariablesList = new Dictionary<string, string> { { "status", "" } }, VariableListIndice = 0, ServerWbConfig = new { Type = "POST", Server = ouvinte.Prefixes.First(), Data = "{\"numero\":\"[[Numero]]\"}" } }),
+                    ("Apiwbitem", new { VariablesList = new Dictionary<string, string> { { "status", "" } }, VariableListIndice = 0, ServerWbConfig = new { Type = "POST", Server = ouvinte.Prefixes.First(), Data = "{\"numero\":\"[[Numero]]\",\"pedido\":\"[[Usuario_pergunta]]\"}" } }),
+                    ("Pinneditem", new { PinnedAction = true }),
                     Texto("Pedido [[status]]"),
                     Texto("Veja a foto"),
                     ("Mediaitem", new { modelMidias = new { id = 1, arquivo = "foto.png", pathextracted = foto, listtype = new[] { "image" } }, MediaIndice = 0 }),
@@ -259,15 +259,15 @@ namespace MultiBotZap.Tests
                     ("Contactitem", new { ContactAction = false })));
                 Ui.Run(async () =>
                 {
-                    Ponte(b).sendMessageBot(bot.Id, "Ana", Num, "meu pedido 42", 2, false);
+                    Ponte(b).sendMessageBot(bot.Id, "Ana", Num, "meu pedido \"42\"", 2, false);
                     await Ui.Until(() => Logou("Desativou o contato e a resposta do robô para o número '" + Num), 60);
                 }, 90);
                 var id = "'" + Num + "@c.us'";
-                Assert.Equal("meu pedido 42", new StorageDataBaseSQL().GetValues(Num)["pedido"]);
+                Assert.Equal("meu pedido \"42\"", new StorageDataBaseSQL().GetValues(Num)["pedido"]);
                 Assert.Contains(Scripts(b), s => s.Contains("addOrRemoveLabels([\"" + Num + "@c.us\"], [{\"labelId\":\"7\",\"type\":\"add\"}])"));
                 Assert.Contains(Scripts(b), s => s.Contains("pinnedAddOrRemove(\"" + Num + "@c.us\", true)"));
                 Assert.True(Enviou(b, Num, "Olá Ana"));
-                Assert.Contains("\"numero\":\"" + Num + "\"", corpo);
+                Assert.Equal(new[] { Num, "meu pedido \"42\"" }, Newtonsoft.Json.Linq.JObject.Parse(corpo).PropertyValues().Select(v => (string)v));
                 Assert.True(Enviou(b, Num, "Pedido enviado"));
                 Assert.Contains(Scripts(b), s => s.Contains("sendImage(\"data:image/png;base64,AQID\", " + id + ", \"foto.png\", \"Veja a foto\")"));
                 Assert.Contains(Scripts(b), s => s.Contains("sendButtons(" + id + ", \"Escolha\", [{\"id\":\"0\",\"reply\":\"\",\"text\":\"Sim\"},{\"id\":\"1\",\"reply\":\"\",\"text\":\"Não\"}]"));

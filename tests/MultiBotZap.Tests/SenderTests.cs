@@ -140,6 +140,7 @@ namespace MultiBotZap.Tests
             }, 60);
 
             Assert.Equal(new[] { 100, 100 }, Progressos(sd));
+            Assert.Equal(3, Grade(sd).Columns.Count); // name, number, status once each
             Assert.Single(Scripts(sc, "sendMessageToID('5511987654321@c.us', \"Oi Ana\")"));
             Assert.Single(Scripts(sc, "sendMessageToID('5521998765432@c.us', \"Oi Beto\")"));
             Assert.Single(Scripts(sc, "'5511987654321@c.us', \"foto.png\""));
@@ -196,6 +197,44 @@ namespace MultiBotZap.Tests
                 await Ui.Until(() => !sd.Enviando, 30);
             }, 40);
             Assert.Single(Scripts(sc, "\"Oi Ana\""));
+        }
+
+        [Fact]
+        public void AWebhookStepBeforeADelayIsCalledOncePerContactWithItsNameAsJson()
+        {
+            var sc = NovoRobo();
+            var sd = sc.senderControlFrame;
+            var corpos = new List<string>();
+            var ouvinte = new System.Net.HttpListener();
+            ouvinte.Prefixes.Add("http://127.0.0.1:" + PortaLivre() + "/");
+            ouvinte.Start();
+            Task.Run(async () =>
+            {
+                while (ouvinte.IsListening)
+                {
+                    var ctx = await ouvinte.GetContextAsync();
+                    lock (corpos) corpos.Add(new StreamReader(ctx.Request.InputStream).ReadToEnd());
+                    var r = System.Text.Encoding.UTF8.GetBytes("{\"status\":\"ok\"}");
+                    ctx.Response.OutputStream.Write(r, 0, r.Length);
+                    ctx.Response.Close();
+                }
+            });
+            try
+            {
+                Ui.Run(async () =>
+                {
+                    sd.addContactSender(new Contact { Nome = "Ana", Número = "5511912121212", Progresso = 0 });
+                    sd.addContactSender(new Contact { Nome = "Zé \"Bola\"", Número = "5511913131313", Progresso = 0 });
+                    Clique(sd, "btnaddwebhook_Click");
+                    sd.FlowMessages.OfType<Apiwbitem>().Single().ModelWbConfig = new ModelWbConfig { Type = "POST", Server = ouvinte.Prefixes.First(), Data = "{\"nome\":\"[[Nome]]\"}" };
+                    Clique(sd, "btnaddhours_Click");
+                    Texto(sd, "Oi [[Nome]]");
+                    Clique(sd, "btnSendMessage_Click");
+                    await Ui.Until(() => Scripts(sc, "\"Oi Zé").Count == 1 && !sd.Enviando, 40);
+                }, 60);
+            }
+            finally { ouvinte.Close(); }
+            lock (corpos) Assert.Equal(new[] { "Ana", "Zé \"Bola\"" }, corpos.Select(c => (string)Newtonsoft.Json.Linq.JObject.Parse(c)["nome"]));
         }
 
         [Fact]
@@ -494,6 +533,21 @@ namespace MultiBotZap.Tests
         }
 
         private static SenderControl regras;
+
+        [Fact]
+        public void AStyleWrapsOnlyTheSelectedText()
+        {
+            var sd = (regras ??= NovoRobo()).senderControlFrame;
+            Ui.Run(() =>
+            {
+                var msg = new Messageitem(sd);
+                var caixa = Campo<RichTextBox>(msg, "respostaTextEdit");
+                caixa.Text = "oi oi";
+                caixa.Select(3, 2);
+                msg.textStyle("*", caixa);
+                Assert.Equal("oi *oi*", caixa.Text);
+            });
+        }
 
         [Theory]
         [InlineData("Oi [[Nome]], seu número é [[Numero]]", "Ana", "5511970000002", "Oi Ana, seu número é 5511970000002")]
