@@ -143,8 +143,8 @@ namespace MultiBotZap.WPF
                     var conteudo = Etapas.Where(x => x.Tipo != "guardar").ToList();
                     // The first non-storage step with something to show; otherwise the first
                     // non-storage step, shown as "Texto em branco".
-                    Etapa primeira = conteudo.FirstOrDefault(x => !string.IsNullOrWhiteSpace(gi(x))) ?? conteudo.FirstOrDefault();
-                    string txt = primeira == null ? "" : gi(primeira);
+                    Etapa primeira = conteudo.FirstOrDefault(x => !string.IsNullOrWhiteSpace(ResumoDaEtapa(x))) ?? conteudo.FirstOrDefault();
+                    string txt = primeira == null ? "" : ResumoDaEtapa(primeira);
                     if (string.IsNullOrWhiteSpace(txt) && primeira != null) txt = "Texto em branco";
                     return prefixo + (txt.Length > 0 ? "→ " + txt : "")
                          + (guardados.Count == 0 && Etapas.Count > 1 ? string.Format("  ·  {0} etapas", Etapas.Count) : "");
@@ -154,7 +154,7 @@ namespace MultiBotZap.WPF
             /// <summary>
             /// Line breaks become spaces so the summary fits on one line.
             /// </summary>
-            internal static string gi(Etapa x) { return x.EhTexto ? (x.Texto ?? "").Replace("\r", " ").Replace("\n", " ").Trim() : (x.EhArquivo ? "📎 " + x.NomeArquivo : x.Resumo); }
+            internal static string ResumoDaEtapa(Etapa x) { return x.EhTexto ? (x.Texto ?? "").Replace("\r", " ").Replace("\n", " ").Trim() : (x.EhArquivo ? "📎 " + x.NomeArquivo : x.Resumo); }
 
             public event PropertyChangedEventHandler PropertyChanged;
             /// <summary>
@@ -343,17 +343,17 @@ namespace MultiBotZap.WPF
 
             // ------------------------------------------------------------ o que aparece em cada tipo
 
-            private static Visibility V(bool b) { return b ? Visibility.Visible : Visibility.Collapsed; }
-            public Visibility VerTexto { get { return V(EhTexto); } }
-            public Visibility VerArquivo { get { return V(EhArquivo); } }
-            public Visibility VerLegenda { get { return V(EhArquivo && !EhAudio); } }
-            public Visibility VerVoz { get { return V(EhAudio); } }
-            public Visibility VerPausa { get { return V(Tipo == "pausa"); } }
-            public Visibility VerContato { get { return V(Tipo == "contato"); } }
-            public Visibility VerFixar { get { return V(Tipo == "fixar"); } }
-            public Visibility VerEtiqueta { get { return V(Tipo == "etiqueta"); } }
-            public Visibility VerGuardar { get { return V(Tipo == "guardar"); } }
-            public Visibility VerOutro { get { return V(Tipo == "outro"); } }
+            private static Visibility Visivel(bool b) { return b ? Visibility.Visible : Visibility.Collapsed; }
+            public Visibility VerTexto { get { return Visivel(EhTexto); } }
+            public Visibility VerArquivo { get { return Visivel(EhArquivo); } }
+            public Visibility VerLegenda { get { return Visivel(EhArquivo && !EhAudio); } }
+            public Visibility VerVoz { get { return Visivel(EhAudio); } }
+            public Visibility VerPausa { get { return Visivel(Tipo == "pausa"); } }
+            public Visibility VerContato { get { return Visivel(Tipo == "contato"); } }
+            public Visibility VerFixar { get { return Visivel(Tipo == "fixar"); } }
+            public Visibility VerEtiqueta { get { return Visivel(Tipo == "etiqueta"); } }
+            public Visibility VerGuardar { get { return Visivel(Tipo == "guardar"); } }
+            public Visibility VerOutro { get { return Visivel(Tipo == "outro"); } }
 
             public string DicaGuardar
             {
@@ -510,7 +510,7 @@ namespace MultiBotZap.WPF
                 return new ModelFlowMessages { Name = nome, ValueObject = JsonConvert.SerializeObject(valor) };
             }
 
-            public static ModelFlowMessages Texto1(string texto, bool digitando, ModelFlowItemsMessage o)
+            public static ModelFlowMessages ItemTexto(string texto, bool digitando, ModelFlowItemsMessage o)
             {
                 var msg = new ModelFlowItemsMessage { Resposta = texto ?? "" };
                 var sim = new ModelSimulator { Writing = digitando };
@@ -537,7 +537,7 @@ namespace MultiBotZap.WPF
                 switch (Tipo)
                 {
                     case "texto":
-                        return Texto1(Texto, Digitando, OriginalTexto);
+                        return ItemTexto(Texto, Digitando, OriginalTexto);
 
                     case "arquivo":
                         List<string> formatos = Midia.listtype ?? new List<string> { "file" };
@@ -624,7 +624,7 @@ namespace MultiBotZap.WPF
             // ao abrir, liga a "depois de uma das respostas deste robô" à resposta escolhida
             foreach (Regra r in regras.Where(x => x.DepoisTexto.Length > 0))
             {
-                Regra mesma = regras.FirstOrDefault(o => o != r && o.Ancora.Length > 0 && string.Equals(N(o.Ancora), N(r.DepoisTexto), StringComparison.OrdinalIgnoreCase));
+                Regra mesma = regras.FirstOrDefault(o => o != r && o.Ancora.Length > 0 && string.Equals(JuntarEspacos(o.Ancora), JuntarEspacos(r.DepoisTexto), StringComparison.OrdinalIgnoreCase));
                 if (mesma != null) { r.DepoisDe = mesma; r.DepoisTexto = ""; }
             }
 
@@ -645,7 +645,7 @@ namespace MultiBotZap.WPF
         // ============================================================ montagem das respostas do robô
 
         /// <summary>Junta os espaços em branco, para comparar textos gravados sem depender deles.</summary>
-        private static string N(string t) { return Regex.Replace(t ?? "", @"\s+", " ").Trim(); }
+        private static string JuntarEspacos(string t) { return Regex.Replace(t ?? "", @"\s+", " ").Trim(); }
 
         // ============================================================ texto que aparece nas telas
 
@@ -963,7 +963,7 @@ namespace MultiBotZap.WPF
         // ============================================================ gravar como o robô espera
 
         /// <summary>Grava as quebras de linha como as letras \n e \r, do jeito que o robô lê.</summary>
-        private static string Fmt(string s) { return (s ?? "").Replace("\n", @"\n").Replace("\r", @"\r"); }
+        private static string QuebrasComoLetras(string s) { return (s ?? "").Replace("\n", @"\n").Replace("\r", @"\r"); }
 
         private static bool HoraOk(string h, out string normal)
         {
@@ -1038,7 +1038,7 @@ namespace MultiBotZap.WPF
                 m.Messages.PerguntaMessage = new ModelPerguntaMessage
                 {
                     TypePergunta = r.Tipo,
-                    message = (r.Tipo == 0) ? Fmt(r.Gatilho.Trim()) : "",
+                    message = (r.Tipo == 0) ? QuebrasComoLetras(r.Gatilho.Trim()) : "",
                     containsTextMessage = r.Contem
                 };
                 m.TipoResposta = r.Tipo;
@@ -1048,7 +1048,7 @@ namespace MultiBotZap.WPF
                 // the stored LastMessage text follows it. Welcome rules never store one.
                 string depois = r.Tipo == 2 ? "" : (r.DepoisDe != null ? r.DepoisDe.Ancora : r.DepoisTexto);
                 m.Messages.LastMessage = !string.IsNullOrWhiteSpace(depois)
-                    ? new ModelLastMessage { active = true, message = Fmt(depois.Trim()), containsTextMessage = true }
+                    ? new ModelLastMessage { active = true, message = QuebrasComoLetras(depois.Trim()), containsTextMessage = true }
                     : new ModelLastMessage { active = false, message = "", containsTextMessage = false };
 
                 m.TypeSends = new ModelSends { Contacts = r.Contatos, Groups = r.Grupos };
@@ -1092,7 +1092,7 @@ namespace MultiBotZap.WPF
 
                 // Audio never writes a caption, even if Legenda holds text.
                 if (e.EhArquivo && !e.EhAudio && !string.IsNullOrWhiteSpace(e.Legenda))
-                    fila.Add(Etapa.Texto1(e.Legenda.Trim(), false, e.OriginalLegenda));
+                    fila.Add(Etapa.ItemTexto(e.Legenda.Trim(), false, e.OriginalLegenda));
 
                 ModelFlowMessages f = e.Serializar();
                 // A null item is left out of the flow.

@@ -172,27 +172,27 @@ namespace MultiBotZap.WPF
             }
         }
 
-        private static Visibility V(bool b) => b ? Visibility.Visible : Visibility.Collapsed;
+        private static Visibility Visivel(bool b) => b ? Visibility.Visible : Visibility.Collapsed;
 
         // O balão tem quatro formatos (texto, mídia, áudio e documento) e só um aparece por vez.
-        public Visibility VerTexto => V(Visual == "texto");
-        public Visibility VerImagem => V(Imagem);   // foto e vídeo usam o mesmo quadro
-        public Visibility VerVideo => V(Visual == "video");
-        public Visibility VerAudio => V(Visual == "audio");
-        public Visibility VerDocumento => V(Visual == "documento");
+        public Visibility VerTexto => Visivel(Visual == "texto");
+        public Visibility VerImagem => Visivel(Imagem);   // foto e vídeo usam o mesmo quadro
+        public Visibility VerVideo => Visivel(Visual == "video");
+        public Visibility VerAudio => Visivel(Visual == "audio");
+        public Visibility VerDocumento => Visivel(Visual == "documento");
 
-        public Visibility VerTextoBalao => V(!string.IsNullOrEmpty(TextoBalao));
+        public Visibility VerTextoBalao => Visivel(!string.IsNullOrEmpty(TextoBalao));
 
         /// <summary>
         /// Media with no caption shows the time over the image. With a caption, it moves to the
         /// footer below the text.
         /// </summary>
-        public Visibility VerHoraSobre => V(Imagem && Legenda == null);
-        public Visibility VerRodape => V(Visual == "texto" || Visual == "documento" || (Imagem && Legenda != null));
+        public Visibility VerHoraSobre => Visivel(Imagem && Legenda == null);
+        public Visibility VerRodape => Visivel(Visual == "texto" || Visual == "documento" || (Imagem && Legenda != null));
 
         public string TextoBotaoLegenda => Legenda == null ? "Legenda" : "Editar legenda";
         // Legenda existe para acompanhar mídia ou documento.
-        public Visibility PodeLegenda => V(Tipo == "foto" || Tipo == "video" || Tipo == "documento");
+        public Visibility PodeLegenda => Visivel(Tipo == "foto" || Tipo == "video" || Tipo == "documento");
 
         public bool Tocando
         {

@@ -93,7 +93,7 @@ namespace MultiBotZap.WPF
             var d = new SaveFileDialog { Filter = "Planilha (*.csv)|*.csv", FileName = "contatos-" + DateTime.Now.ToString("yyyy-MM-dd") };
             if (d.ShowDialog(this) != true) return;
             var linhas = new List<string> { "Nome;Número;Empresa;Etiqueta" };
-            linhas.AddRange(lista.Select(i => string.Join(";", ec(i.Nome), ec(i.Numero), i.Empresa ? "Sim" : "Não", ec(i.Etiqueta))));
+            linhas.AddRange(lista.Select(i => string.Join(";", CampoCsv(i.Nome), CampoCsv(i.Numero), i.Empresa ? "Sim" : "Não", CampoCsv(i.Etiqueta))));
             // The byte-order mark lets spreadsheet programs read accents correctly as UTF-8.
             try { File.WriteAllLines(d.FileName, linhas, new UTF8Encoding(true)); Aviso.Show(this, $"{lista.Count} contato(s) salvos na planilha.", Title); }
             catch (Exception ex) { Aviso.Show(this, "Não consegui salvar a planilha (ela está aberta em outro programa?): " + ex.Message, Title, MessageBoxButton.OK, MessageBoxImage.Exclamation); }

@@ -100,9 +100,9 @@ namespace MultiBotZap.WPF
             };
 
         // Deixa o texto numa linha só: troca as quebras de linha (também as escritas como \n) por espaço.
-        internal static string dz(string t) { return (t ?? "").Replace("\\r", "").Replace("\\n", " ").Replace("\r", " ").Replace("\n", " ").Trim(); }
+        internal static string UmaLinha(string t) { return (t ?? "").Replace("\\r", "").Replace("\\n", " ").Replace("\r", " ").Replace("\n", " ").Trim(); }
 
         // Põe o valor entre aspas para CSV, dobrando as aspas internas.
-        internal static string ec(string v) { return "\"" + (v ?? "").Replace("\"", "\"\"") + "\""; }
+        internal static string CampoCsv(string v) { return "\"" + (v ?? "").Replace("\"", "\"\"") + "\""; }
     }
 }

@@ -201,7 +201,7 @@ namespace MultiBotZap.WPF
             {
                 // The expected text and every candidate go through the same Dz, so they are
                 // compared in the same form.
-                string depois = dz(m.Messages?.LastMessage?.message);
+                string depois = UmaLinha(m.Messages?.LastMessage?.message);
                 foreach (ModelBotMessages outra in ConstantsConfig.saveSettings?.listaMessages ?? new List<ModelBotMessages>())
                 {
                     // The reply itself and replies of other robots are never matches.
@@ -210,7 +210,7 @@ namespace MultiBotZap.WPF
                     string ultima = (outra.FlowMessages ?? new List<ModelFlowMessages>()).Where(f => f.Name == "Messageitem")
                         .Select(f =>
                         {
-                            try { return dz(JsonConvert.DeserializeObject<multibotzap.Model.ModelFlowItemsMessage>(f.ValueObject)?.Resposta); }
+                            try { return UmaLinha(JsonConvert.DeserializeObject<multibotzap.Model.ModelFlowItemsMessage>(f.ValueObject)?.Resposta); }
                             catch { return ""; }
                         }).LastOrDefault(t => t.Length > 0);
                     // The first reply in list order whose last message matches wins.
@@ -219,7 +219,7 @@ namespace MultiBotZap.WPF
                     ModelPerguntaMessage gatilho = outra.Messages?.PerguntaMessage;
                     if (gatilho?.TypePergunta == 2) return "boas-vindas";
                     if (gatilho?.TypePergunta == 1) return "qualquer outra mensagem";
-                    string g = dz(gatilho?.message ?? outra.Messages?.Pergunta);
+                    string g = UmaLinha(gatilho?.message ?? outra.Messages?.Pergunta);
                     // A 30-character trigger is cut to 24 characters plus "…". An empty trigger
                     // returns null, and the caller then falls back to the quoted text.
                     return g.Length == 0 ? null : "“" + (g.Length > 24 ? g.Substring(0, 24) + "…" : g) + "”";
