@@ -42,7 +42,7 @@ namespace multibotzap.View
                 using (WebClient client = new WebClient())
                 {
                     client.DownloadProgressChanged += new DownloadProgressChangedEventHandler(wc_DownloadProgressChanged);
-                    client.DownloadFileCompleted += new AsyncCompletedEventHandler(DownloadFileCallback2);
+                    client.DownloadFileCompleted += new AsyncCompletedEventHandler(DownloadFileCallback);
                     client.DownloadFileAsync(new Uri(ConstantsConfig.website + "/download/multibotzap/InstaladorMTA.exe"), userDownloadFolder);
                 }
             }
@@ -52,7 +52,7 @@ namespace multibotzap.View
             }
         }
 
-        private void DownloadFileCallback2(object sender, AsyncCompletedEventArgs e)
+        private void DownloadFileCallback(object sender, AsyncCompletedEventArgs e)
         {
             if (e.Cancelled)
             {
