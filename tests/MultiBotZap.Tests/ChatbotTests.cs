@@ -28,7 +28,7 @@ using Mensagens = zalnoto.Model.Message;
 namespace MultiBotZap.Tests
 {
     /// <summary>
-    /// Issue 7: the chatbot jobs on robots created by the Bots screen, with WhatsApp Web played by WebView2.Page.
+    /// The chatbot jobs on robots created by the Bots screen, with WhatsApp Web played by WebView2.Page.
     /// </summary>
     public class ChatbotTests : IDisposable
     {

@@ -19,7 +19,7 @@ using zalnoto.Constants;
 namespace MultiBotZap.Tests
 {
     /// <summary>
-    /// Bulk-send jobs (issue 8) on a robot's own SenderControl, made by Bots as the program makes it, with
+    /// Bulk-send jobs on a robot's own SenderControl, made by Bots as the program makes it, with
     /// WhatsApp Web played by the WebView2 stand-in's page function.
     /// </summary>
     public class SenderTests : IDisposable
