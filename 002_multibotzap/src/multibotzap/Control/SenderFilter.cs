@@ -196,7 +196,7 @@ namespace multibotzap.Control
                                     break;
                             }
 
-                            var button = modelbuttons != null ? modelbuttons : null;
+                            var button = modelbuttons;
 
                             // Only one pending action runs per item, in this order: webhook, then
                             // delay, then media, then text or buttons. The pending models survive

@@ -285,7 +285,7 @@ namespace zalnoto.Control
                             modelmessages.Resposta = await convertVariablesMessage(modelmessages.Resposta, responsejson, name, number, perguntauser, messageresponse, messageresponselist);
                             if (modelmessages.ActiveSpinning)
                             {
-                                modelmessages.Resposta = modelmessages.ActiveSpinning ? UtilsCreate.GenerateSpintax(modelmessages.Resposta) : modelmessages.Resposta;
+                                modelmessages.Resposta = UtilsCreate.GenerateSpintax(modelmessages.Resposta);
                             }
 
                             StorageDataBaseSQL storage = new StorageDataBaseSQL();
@@ -340,7 +340,7 @@ namespace zalnoto.Control
                         await Task.Delay(modelmedias?.modelMidias != null ? typeMessageSettings.MediaDelay * 1000 : typeMessageSettings.MessageDelay * 1000);
                     }
 
-                    ModelButtonLayout button = modelbuttons != null ? modelbuttons : null;
+                    ModelButtonLayout button = modelbuttons;
                     if (modelapiwb is not null)
                     {
                         string[] messageLog = new string[]
