@@ -249,7 +249,7 @@ namespace MultiBotZap.Tests
                     ("Storageitem", new { Variable = "pedido" }),
                     ("Tagsitem", new { Name = "Cliente", Type = 0 }),
                     Texto("Olá [[Nome]]"),
-                    ("Apiwbitem", new { VariablesList = new Dictionary<string, string> { { "status", "" } }, VariableListIndice = 0, ServerWbConfig = new { Type = "POST", Server = ouvinte.Prefixes.First(), Data = "{\"numero\":\"[[Numero]]\",\"pedido\":\"[[Usuario_pergunta]]\"}" } }),
+                    ("Apiwbitem", new { VariablesList = new Dictionary<string, string> { { "status", "" } }, VariableListIndice = 0, ServerWbConfig = new { Type = "POST", Server = ouvinte.Prefixes.First(), Data = "{\"numero\":\"[[Numero]]\",\"pergunta\":\"[[Usuario_pergunta]]\",\"pedido\":\"[[pedido]]\"}" } }),
                     ("Pinneditem", new { PinnedAction = true }),
                     Texto("Pedido [[status]]"),
                     Texto("Veja a foto"),
@@ -267,7 +267,7 @@ namespace MultiBotZap.Tests
                 Assert.Contains(Scripts(b), s => s.Contains("addOrRemoveLabels([\"" + Num + "@c.us\"], [{\"labelId\":\"7\",\"type\":\"add\"}])"));
                 Assert.Contains(Scripts(b), s => s.Contains("pinnedAddOrRemove(\"" + Num + "@c.us\", true)"));
                 Assert.True(Enviou(b, Num, "Olá Ana"));
-                Assert.Equal(new[] { Num, "meu pedido \"42\"" }, Newtonsoft.Json.Linq.JObject.Parse(corpo).PropertyValues().Select(v => (string)v));
+                Assert.Equal(new[] { Num, "meu pedido \"42\"", "meu pedido \"42\"" }, Newtonsoft.Json.Linq.JObject.Parse(corpo).PropertyValues().Select(v => (string)v));
                 Assert.True(Enviou(b, Num, "Pedido enviado"));
                 Assert.Contains(Scripts(b), s => s.Contains("sendImage(\"data:image/png;base64,AQID\", " + id + ", \"foto.png\", \"Veja a foto\")"));
                 Assert.Contains(Scripts(b), s => s.Contains("sendButtons(" + id + ", \"Escolha\", [{\"id\":\"0\",\"reply\":\"\",\"text\":\"Sim\"},{\"id\":\"1\",\"reply\":\"\",\"text\":\"Não\"}]"));

@@ -433,6 +433,8 @@ namespace multibotzap.Control
             {
                 
 
+                // A webhook body is JSON, so outside values go in as JSON string text.
+                bool isBody = messageFlowMessage.Name == "Apiwbitem";
                 // Stored values are read only when the text holds "[[". [[Nome]] and [[Numero]]
                 // are still replaced below either way.
                 if (message.Contains("[["))
@@ -462,7 +464,7 @@ namespace multibotzap.Control
                                 message = System.Text.RegularExpressions.Regex.Replace(
                                     message,
                                     @"\[\[" + System.Text.RegularExpressions.Regex.Escape(kv.Key.Trim()) + @"\]\]",
-                                    m => kv.Value.Trim(),
+                                    m => isBody ? zalnoto.Control.BotFilter.JsonTexto(kv.Value.Trim()) : kv.Value.Trim(),
                                     System.Text.RegularExpressions.RegexOptions.IgnoreCase
                                 );
                             }
@@ -487,8 +489,6 @@ namespace multibotzap.Control
                 }
 
                 // Por fim, trocar o restante (se houver) sem comparação frágil
-                // A webhook body is JSON, so the values go in as JSON string text.
-                bool isBody = messageFlowMessage.Name == "Apiwbitem";
                 message = message.Replace("[[Nome]]", isBody ? zalnoto.Control.BotFilter.JsonTexto(name) : name);
                 // number is the value passed in, which is already the lid-resolved value when
                 // TypeSendMessage is 1.

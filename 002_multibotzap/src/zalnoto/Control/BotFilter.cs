@@ -717,6 +717,8 @@ namespace zalnoto.Control
         {
             if (messageFlowMessage.Name == "Messageitem" || messageFlowMessage.Name == "Chatgptitem" || messageFlowMessage.Name == "Apiwbitem")
             {
+                // A webhook body is JSON, so outside values go in as JSON string text.
+                bool isBody = messageFlowMessage.Name == "Apiwbitem";
                 //Armazenamento:
                 if (message.Contains("[["))
                 {
@@ -739,7 +741,7 @@ namespace zalnoto.Control
                                 message = Regex.Replace(
                                     message,
                                     @"\[\[" + chave + @"\]\]",
-                                    (m) => kv.Value.Trim(),
+                                    (m) => isBody ? JsonTexto(kv.Value.Trim()) : kv.Value.Trim(),
                                     RegexOptions.IgnoreCase);
                             }
                         }
@@ -748,7 +750,6 @@ namespace zalnoto.Control
                     catch { }
                 }
 
-                bool isBody = messageFlowMessage.Name == "Apiwbitem";
                 message = message.Replace("[[Nome]]", isBody ? JsonTexto(name) : name);
                 message = message.Replace("[[Numero]]", isBody ? JsonTexto(number) : number);
                 message = message.Replace("[[Usuario_pergunta]]", isBody ? JsonTexto(response_user) : response_user);
