@@ -464,7 +464,7 @@ namespace multibotzap.Control
                                 message = System.Text.RegularExpressions.Regex.Replace(
                                     message,
                                     @"\[\[" + System.Text.RegularExpressions.Regex.Escape(kv.Key.Trim()) + @"\]\]",
-                                    m => isBody ? zalnoto.Control.BotFilter.JsonTexto(kv.Value.Trim()) : kv.Value.Trim(),
+                                    m => isBody ? zalnoto.WhatsApp.Utils.JsonTexto(kv.Value.Trim()) : kv.Value.Trim(),
                                     System.Text.RegularExpressions.RegexOptions.IgnoreCase
                                 );
                             }
@@ -489,10 +489,10 @@ namespace multibotzap.Control
                 }
 
                 // Por fim, trocar o restante (se houver) sem comparação frágil
-                message = message.Replace("[[Nome]]", isBody ? zalnoto.Control.BotFilter.JsonTexto(name) : name);
+                message = message.Replace("[[Nome]]", isBody ? zalnoto.WhatsApp.Utils.JsonTexto(name) : name);
                 // number is the value passed in, which is already the lid-resolved value when
                 // TypeSendMessage is 1.
-                message = message.Replace("[[Numero]]", isBody ? zalnoto.Control.BotFilter.JsonTexto(number) : number);
+                message = message.Replace("[[Numero]]", isBody ? zalnoto.WhatsApp.Utils.JsonTexto(number) : number);
 
                 bool isInputText = messageFlowMessage.Name == "Messageitem" || messageFlowMessage.Name == "Chatgptitem" || messageFlowMessage.Name == "Apiwbitem";
                 var lastvaluechatgpt = modelBotMessages.FlowMessages.OfType<Chatgptitem>().Where(item => item.Name == "Chatgptitem" && isInputText).ToList();

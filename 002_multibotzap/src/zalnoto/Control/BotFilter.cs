@@ -741,7 +741,7 @@ namespace zalnoto.Control
                                 message = Regex.Replace(
                                     message,
                                     @"\[\[" + chave + @"\]\]",
-                                    (m) => isBody ? JsonTexto(kv.Value.Trim()) : kv.Value.Trim(),
+                                    (m) => isBody ? Utils.JsonTexto(kv.Value.Trim()) : kv.Value.Trim(),
                                     RegexOptions.IgnoreCase);
                             }
                         }
@@ -750,9 +750,9 @@ namespace zalnoto.Control
                     catch { }
                 }
 
-                message = message.Replace("[[Nome]]", isBody ? JsonTexto(name) : name);
-                message = message.Replace("[[Numero]]", isBody ? JsonTexto(number) : number);
-                message = message.Replace("[[Usuario_pergunta]]", isBody ? JsonTexto(response_user) : response_user);
+                message = message.Replace("[[Nome]]", isBody ? Utils.JsonTexto(name) : name);
+                message = message.Replace("[[Numero]]", isBody ? Utils.JsonTexto(number) : number);
+                message = message.Replace("[[Usuario_pergunta]]", isBody ? Utils.JsonTexto(response_user) : response_user);
 
                 // O index das variáveis
                 bool isInputText = messageFlowMessage.Name == "Messageitem" || messageFlowMessage.Name == "Chatgptitem" || messageFlowMessage.Name == "Apiwbitem";
@@ -803,11 +803,6 @@ namespace zalnoto.Control
                 }
             }
             return message;
-        }
-        internal static string JsonTexto(string s)
-        {
-            var j = JsonConvert.ToString(s ?? "");
-            return j.Substring(1, j.Length - 2);
         }
         /// <summary>
         /// Checks a rule's previous-message condition against the chat's last message. No condition

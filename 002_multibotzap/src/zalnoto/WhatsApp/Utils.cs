@@ -63,6 +63,15 @@ namespace zalnoto.WhatsApp
         /// qualquer outro texto volta como veio. Sem resposta (null: nenhum WebHook respondeu ainda) dá "null",
         /// o JSON que não preenche variável nenhuma.
         /// </summary>
+        /// <summary>
+        /// The text as it stands inside a JSON string: quotes, backslashes and line breaks escaped.
+        /// </summary>
+        public static string JsonTexto(string s)
+        {
+            var j = JsonConvert.ToString(s ?? "");
+            return j.Substring(1, j.Length - 2);
+        }
+
         public static string CleanResponseJson(string json)
         {
             if (json == null) return "null";
