@@ -196,8 +196,6 @@ namespace multibotzap.Control
                                     break;
                             }
 
-                            var button = modelbuttons;
-
                             // Only one pending action runs per item, in this order: webhook, then
                             // delay, then media, then text or buttons. The pending models survive
                             // across items until a branch or case clears them.
@@ -334,9 +332,9 @@ namespace multibotzap.Control
                                     bool buttonisnext = sender.FlowMessages.Count > verifynextindex + 1 ? sender.FlowMessages[verifynextindex + 1].Name.Equals("Messageitem") || sender.FlowMessages[verifynextindex + 1].Name.Equals("Delayitem") : true;
                                     bool is_blank_message = string.IsNullOrEmpty(modelmessages?.Resposta) ? true : false;
 
-                                    if (button != null && button.checkedvalue)
+                                    if (modelbuttons != null && modelbuttons.checkedvalue)
                                     {
-                                        string responsebuttons = await Sender.Mensagem.Buttons(browser.WebViewBrowser, number, modelmessages.Resposta, buttonsReturn(button), isgroup, typeSend, isnumberid);
+                                        string responsebuttons = await Sender.Mensagem.Buttons(browser.WebViewBrowser, number, modelmessages.Resposta, buttonsReturn(modelbuttons), isgroup, typeSend, isnumberid);
                                         responseMessage = responsebuttons;
                                     }
                                     else if (buttonisnext && !is_blank_message)
@@ -362,7 +360,7 @@ namespace multibotzap.Control
                                         }
                                     }
 
-                                    string typeMessageTag = button != null && button.checkedvalue ? "botão 🔘" : "texto 💬";
+                                    string typeMessageTag = modelbuttons != null && modelbuttons.checkedvalue ? "botão 🔘" : "texto 💬";
 
                                     if (!string.IsNullOrEmpty(responseMessage))
                                     {

@@ -340,7 +340,6 @@ namespace zalnoto.Control
                         await Task.Delay(modelmedias?.modelMidias != null ? typeMessageSettings.MediaDelay * 1000 : typeMessageSettings.MessageDelay * 1000);
                     }
 
-                    ModelButtonLayout button = modelbuttons;
                     if (modelapiwb is not null)
                     {
                         string[] messageLog = new string[]
@@ -610,13 +609,13 @@ namespace zalnoto.Control
                             bool is_blank_message = string.IsNullOrEmpty(modelmessages?.Resposta) ? true : false;
                             // A checked button layout sends the held text together with the
                             // buttons.
-                            if (button is not null && button.checkedvalue)
+                            if (modelbuttons is not null && modelbuttons.checkedvalue)
                             {
                                 responseMessage = await Mensagem.Buttons(
                                     browser.WebViewBrowser,
                                     number,
                                     modelmessages.Resposta,
-                                    buttonsReturn(button),
+                                    buttonsReturn(modelbuttons),
                                     isgroup,
                                     0,
                                     false);
@@ -660,7 +659,7 @@ namespace zalnoto.Control
                                         modelmessages.Simulator.Writing);
                                 }
                             }
-                            var messageSendType = button is not null && button.checkedvalue ? "botão 🔘" : "texto 💬";
+                            var messageSendType = modelbuttons is not null && modelbuttons.checkedvalue ? "botão 🔘" : "texto 💬";
 
                             if (!string.IsNullOrEmpty(responseMessage))
                             {
