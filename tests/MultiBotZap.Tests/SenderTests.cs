@@ -443,6 +443,28 @@ namespace MultiBotZap.Tests
         }
 
         [Fact]
+        public void RemovingAllWhileASearchShowsSomeRowsRemovesOnlyThoseRows()
+        {
+            WebView2.Page = (b, s) => s.Contains("MBZ.grupos()") ? "[{\"name\":\"Equipe\",\"number\":\"1@g.us\"},{\"name\":\"Outro\",\"number\":\"2@g.us\"}]" : Pagina(b, s);
+            var sc = NovoRobo();
+            Programa.Resposta = _ => MessageBoxResult.Yes;
+            Ui.Run(async () =>
+            {
+                sc.leadsControlFrame.PegarContatos();
+                sc.groupsControlFrame.CarregarGrupos();
+                await Ui.Until(() => GradeContatos(sc.leadsControlFrame).Rows.Count == 2 && GradeContatos(sc.groupsControlFrame).Rows.Count == 2);
+                foreach (var (tela, busca) in new (UserControl, string)[] { (sc.leadsControlFrame, "Carla"), (sc.groupsControlFrame, "Equipe") })
+                {
+                    Campo<Control>(tela, "txtSearchContacts").Text = busca;
+                    Campo<ComboBox>(tela, "cbOptionsContacts").SelectedItem = "Remover";
+                    await (Task)tela.GetType().GetMethod("actionSelectedOptions").Invoke(tela, new object[] { "all" });
+                }
+            });
+            Assert.Equal("5511977777777", sc.modelSenderContacts.Single().number);
+            Assert.Equal("Outro", sc.modelSenderGroups.Single().name);
+        }
+
+        [Fact]
         public void LoadingGroupsLogsNoError()
         {
             WebView2.Page = (b, s) => s.Contains("MBZ.grupos()") ? "[{\"name\":\"A\",\"number\":\"1@g.us\"},{\"name\":\"B\",\"number\":\"2@g.us\"}]" : Pagina(b, s);

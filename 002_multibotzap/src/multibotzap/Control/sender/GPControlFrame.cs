@@ -294,7 +294,7 @@ namespace multibotzap.Control.sender
 
                     case "Remover":
                         // The count comes from the grid, which after a search holds only the
-                        // matches, while the "all" branch below clears the entire model list.
+                        // matches, and "all" removes just those rows from the model list.
                         int rowsCount = type.Equals("all") ? dataGridContacts.Rows.Count : dataGridContacts.SelectedRows.Count;
                         string message = $"Tem certeza que deseja excluir {rowsCount}";
 
@@ -304,7 +304,8 @@ namespace multibotzap.Control.sender
                             {
                                 if (dataGridContacts.Rows.Count > 0)
                                 {
-                                    this.sender.modelSenderGroups.Clear();
+                                    var numbers = new HashSet<string>(dataGridContacts.Rows.Cast<DataGridViewRow>().Select(row => Convert.ToString(row.Cells[2].Value)));
+                                    this.sender.modelSenderGroups.RemoveAll(group => numbers.Contains(group.number));
                                     dataGridContacts.Rows.Clear();
                                 }
                             }

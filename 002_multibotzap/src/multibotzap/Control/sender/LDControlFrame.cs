@@ -434,7 +434,8 @@ namespace multibotzap.Control.sender
                             {
                                 if (dataGridContacts.Rows.Count > 0)
                                 {
-                                    sender.modelSenderContacts.Clear();
+                                    var numbers = new HashSet<string>(dataGridContacts.Rows.Cast<DataGridViewRow>().Select(row => row.Cells["numberName"].Value.ToString()));
+                                    sender.modelSenderContacts.RemoveAll(c => numbers.Contains(c.number));
                                     dataGridContacts.Rows.Clear();
                                 }
 
